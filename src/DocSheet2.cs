@@ -2,14 +2,6 @@ using VectorDraw.Professional.vdObjects;
 
 namespace miraRix
 {
-  public enum SheetOpRes
-  {
-    sorOk = 0,
-    sorSheetNotFound = 1,
-    sorSheetLocked = 2,
-    sorUnknownProblem = 3
-  }
-
   public class SheetOperationRes
   {
     public vdDocument Document { get; set; }

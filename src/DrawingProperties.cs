@@ -81,7 +81,7 @@ namespace miraRix
                             m_Decimal.Add("1:75", 0.013333);
                             m_Decimal.Add("1:100", 0.01);
                             m_Decimal.Add("1:125", 0.008);
-                            m_Decimal.Add("1:150", 0.006333);
+                            m_Decimal.Add("1:150", 0.006667);
                             m_Decimal.Add("1:200", 0.005);
                             m_Decimal.Add("1:250", 0.004);
                             m_Decimal.Add("1:300", 0.003333);
@@ -105,7 +105,7 @@ namespace miraRix
                             m_Architectural.Add("1-1/2\"=1'-0\"", 0.125);
                             m_Architectural.Add("1\"=1'-0\"", 0.08333);
                             m_Architectural.Add("3/4\"=1'-0\"", 0.0625);
-                            m_Architectural.Add("1/2\"=1'-0\"", 0.41667);
+                            m_Architectural.Add("1/2\"=1'-0\"", 0.041667);
                             m_Architectural.Add("3/8\"=1'-0\"", 0.03125);
                             m_Architectural.Add("1/4\"=1'-0\"", 0.020833);
                             m_Architectural.Add("3/16\"=1'-0\"", 0.015625);
@@ -618,7 +618,7 @@ namespace miraRix
         /// <summary>
         /// return true if a global scale could be gotten, false otherwise
         /// </summary>
-        public bool GetGlobalScale(vdDocument doc, ref double scale)
+        public bool GetGlobalScale(vdDocument doc, out double scale)
         {
             scale = 1.0;
 
@@ -683,7 +683,7 @@ namespace miraRix
         {
             double scale = 0;
 
-            if (GetGlobalScale(doc, ref scale))
+            if (GetGlobalScale(doc, out scale))
                 return scale;
 
             gPoint p1, p2;

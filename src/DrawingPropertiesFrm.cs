@@ -148,7 +148,7 @@ namespace miraRix
                     {
                         // The warning is shown only when the scale spec contains the global scale
                         // token.
-                        if(ilLIB.TokenExists(ScaleSpecItems.GlobalScale.ToString(), Obj.ScaleSpec, ";"))
+                        if(ilLIB.TokenExists(ScaleSpecItems.GLBSCALE.ToString(), Obj.ScaleSpec, ";"))
                             ilStandardMessageFrm.ShowMessage("GlobalScaleWarningFlag",ILStandardLIB.ilStandardLIB.RsrcMngr.GetStrRsrc("GlobalScaleWarningFrmText"), ILStandardLIB.ilStandardLIB.RsrcMngr.GetStrRsrc("GlobalScaleWarning"), true);
 						// The caller can pass SkipAdjustingFigures=1 to keep the figures as they
 						// are when the scale changes.

@@ -45,7 +45,7 @@ namespace miraRix
             Refresh(drawingsTreeMode, true);
         }
 
-        public void Refresh(DrawingsTreeMode drawingsTreeMode, bool lockData)
+        public void Refresh(DrawingsTreeMode drawingsTreeMode, bool lockData = true)
         {
             Cursor curCursor = Cursor.Current;
             

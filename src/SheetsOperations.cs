@@ -160,7 +160,7 @@ namespace miraRix
                                                      m_Proj.Services.DocCode(m_Proj.ProjGID,
                                                                              new Guid(bririzoLib.vdDocumentExt.DrawingGID(doc)),
                                                                              sheetId),
-                                                     ref userLocking))
+                                                     out userLocking))
                     {
                         //Unlock
                         m_Proj.Services.UnLockSheet(m_Proj.ProjGID,

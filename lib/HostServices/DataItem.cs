@@ -1,0 +1,14 @@
+using System;
+
+namespace HostServices
+{
+    public enum DataItem
+    {
+        Drawing,
+        DrawingEditor,
+        Drawings,
+        ProjectDrawingStrCatalogTbl,
+        ProjectDrawingsTree,
+        tiDrawingSheet,
+    }
+}

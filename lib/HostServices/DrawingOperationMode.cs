@@ -1,0 +1,13 @@
+using System;
+
+namespace HostServices
+{
+    public enum DrawingOperationMode
+    {
+        View,
+        LogicNetwork,
+        ExternalDrawings,
+        MainDrawings,
+        Drawings,
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace HostServices
+{
+    public class DrawingsSaveParams
+    {
+        public string ExcludeFields { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace HostServices
+{
+    public enum ObjectUseMode
+    {
+        Normal,
+        Show,
+        Edit,
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ILStandardLIB
+{
+    public class ilStandardLIBBase
+    {
+        public class ilStandardLIB
+        {
+            public static ResourceManagerEx RsrcMngr { get; set; }
+        }
+    }
+}

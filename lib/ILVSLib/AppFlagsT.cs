@@ -1,0 +1,9 @@
+using System;
+
+namespace ILVSLib
+{
+    public class AppFlagsT
+    {
+        public bool ImportDrawingParamsInFile { get; set; }
+    }
+}

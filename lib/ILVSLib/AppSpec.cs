@@ -1,0 +1,9 @@
+using System;
+
+namespace ILVSLib
+{
+    public class AppSpec
+    {
+        public static AppSpecFlags Flags { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ILVSLib
+{
+    public interface IMainFrmIntfc
+    {
+        AppearanceT DefAppearance { get; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using bririzoLib;
+
+namespace ILVSLib
+{
+    public interface IMainFrmOperations
+    {
+        IProjectDomainExt Proj { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ILVSLib
+{
+    public class LocalizedDescriptionAttribute : Attribute
+    {
+        public LocalizedDescriptionAttribute(Type resourceType, string key) { }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ILVSLib
+{
+    public class MainOps
+    {
+        public static IMainFrmOperations MainFrmOperations { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace ILVSLib
+{
+    public enum ProjectViewNotificationCode
+    {
+        TreeViewRefresh,
+        pncRefreshViews,
+        pncShowGrid,
+        DocumentOpen,
+        VdIdentityChanged,
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ILVSLib
+{
+    public class ProjectViewNotificationMessage
+    {
+        public ProjectViewNotificationMessage(ProjectViewNotificationCode code, Guid projId, object data) { }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ObjectSerialization
+{
+    public class SerializeIgnoreAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PdfToVector
+{
+    public enum BuildResult
+    {
+        OK,
+        Cancelled,
+        MaxEntitiesExceeded,
+    }
+}

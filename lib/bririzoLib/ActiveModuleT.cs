@@ -1,0 +1,9 @@
+using System;
+
+namespace bririzoLib
+{
+    public class ActiveModuleT
+    {
+        public lncModules ModuleSpec { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace bririzoLib
+{
+    public class DocsContainerT
+    {
+        public object FormIsOpen(string docId) { throw new NotImplementedException(); }
+    }
+}

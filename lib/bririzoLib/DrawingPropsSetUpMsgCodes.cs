@@ -1,0 +1,9 @@
+using System;
+
+namespace bririzoLib
+{
+    public enum DrawingPropsSetUpMsgCodes
+    {
+        DrawingIsNew = 2,
+    }
+}

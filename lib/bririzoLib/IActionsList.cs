@@ -1,0 +1,8 @@
+using System;
+
+namespace bririzoLib
+{
+    public interface IActionsList
+    {
+    }
+}

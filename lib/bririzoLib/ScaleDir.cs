@@ -1,0 +1,10 @@
+using System;
+
+namespace bririzoLib
+{
+    public enum ScaleDir
+    {
+        Horizontal,
+        Vertical,
+    }
+}

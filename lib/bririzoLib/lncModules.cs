@@ -1,0 +1,11 @@
+using System;
+
+namespace bririzoLib
+{
+    public enum lncModules
+    {
+        PointCloud,
+        PrjBook,
+        ProjLib,
+    }
+}

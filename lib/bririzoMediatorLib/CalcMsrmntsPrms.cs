@@ -1,0 +1,13 @@
+using System;
+using VectorDraw.Professional.vdObjects;
+
+namespace bririzoMediatorLib
+{
+    public class CalcMsrmntsPrms
+    {
+        public MsrmntsCalcMode CalcMode { get; set; }
+        public vdDocument Doc { get; set; }
+        public Guid SheetId { get; set; }
+        public Guid DrawingId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace bririzoMediatorLib
+{
+    public class MediatorBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace bririzoMediatorLib
+{
+    public enum MsrmntsCalcMode
+    {
+        All,
+        Area,
+        ForSpecifiedDrawingOnly,
+    }
+}

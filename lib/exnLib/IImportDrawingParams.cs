@@ -1,0 +1,8 @@
+using System;
+
+namespace exnLib
+{
+    public interface IImportDrawingParams
+    {
+    }
+}

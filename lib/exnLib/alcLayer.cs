@@ -1,0 +1,11 @@
+using System;
+using System.Drawing;
+
+namespace exnLib
+{
+    public class alcLayer
+    {
+        public Color Color { get; set; }
+        public Color ColorBW { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean
+    {
+        True,
+        False,
+    }
+}

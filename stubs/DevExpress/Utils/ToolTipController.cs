@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+using System.ComponentModel;
+
+namespace DevExpress.Utils
+{
+    public class ToolTipController : Component
+    {
+        public AppearanceObject Appearance { get; set; }
+    }
+}

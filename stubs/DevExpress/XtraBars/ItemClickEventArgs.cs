@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.XtraBars
+{
+    public class ItemClickEventArgs : EventArgs
+    {
+        public BarItem Item { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+}

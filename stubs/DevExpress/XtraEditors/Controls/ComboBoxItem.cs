@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ComboBoxItem
+    {
+        public object Value { get; set; }
+    }
+}

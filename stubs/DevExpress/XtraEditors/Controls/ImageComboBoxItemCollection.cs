@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+using System.Collections;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ImageComboBoxItemCollection : IEnumerable
+    {
+        public void Clear() { throw new NotImplementedException(); }
+        public int Add(ImageComboBoxItem o) { throw new NotImplementedException(); }
+        public void AddRange(params object[] items) { throw new NotImplementedException(); }
+        public IEnumerator GetEnumerator() { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public TreeListNode Node1 { get; set; }
+        public TreeListNode Node2 { get; set; }
+        public int Result { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.XtraTreeList
+{
+    public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
+}

@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.XtraTreeList
+{
+    public class TreeListOptionsBehavior
+    {
+        public bool Editable { get; set; }
+        public TreeListEditorShowMode EditorShowMode { get; set; }
+    }
+}

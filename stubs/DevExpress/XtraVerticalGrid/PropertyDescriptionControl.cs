@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraVerticalGrid
+{
+    public class PropertyDescriptionControl : Control
+    {
+        public bool AutoHeight { get; set; }
+        public PropertyGridControl PropertyGrid { get; set; }
+    }
+}

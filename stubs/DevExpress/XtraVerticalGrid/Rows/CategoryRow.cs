@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
+using System;
+
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public class CategoryRow : DevExpress.XtraVerticalGrid.Rows.BaseRow
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+
+namespace VectorDraw.Geometry
+{
+    public class OsnapPoints
+    {
+        public enum OsnapCrossPointsAddenum
+        {
+            okcNone,
+        }
+    }
+}

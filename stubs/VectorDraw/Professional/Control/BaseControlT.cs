@@ -1,0 +1,13 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+using VectorDraw.Professional.vdObjects;
+
+namespace VectorDraw.Professional.Control
+{
+    public class BaseControlT
+    {
+        public vdDocument ActiveDocument { get; set; }
+        public event InitializeDocumentEventHandler InitializeDocument;
+        public event vdKeyDownEventHandler vdKeyDown;
+    }
+}

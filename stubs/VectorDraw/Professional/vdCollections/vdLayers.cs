@@ -1,0 +1,15 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+using System.Collections;
+using VectorDraw.Professional.vdPrimaries;
+
+namespace VectorDraw.Professional.vdCollections
+{
+    public class vdLayers : IEnumerable
+    {
+        public vdLayer this[int key] { get { throw new NotImplementedException(); } }
+        public vdLayer FindName(string n) { throw new NotImplementedException(); }
+        public vdLayer Add(string n) { throw new NotImplementedException(); }
+        public IEnumerator GetEnumerator() { throw new NotImplementedException(); }
+    }
+}

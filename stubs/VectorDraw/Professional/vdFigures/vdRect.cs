@@ -1,0 +1,11 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+using VectorDraw.Professional.vdPrimaries;
+
+namespace VectorDraw.Professional.vdFigures
+{
+    public class vdRect : VectorDraw.Professional.vdPrimaries.vdFigure
+    {
+        public vdPolyline AsPolyline() { throw new NotImplementedException(); }
+    }
+}

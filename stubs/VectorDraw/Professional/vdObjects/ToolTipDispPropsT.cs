@@ -1,0 +1,13 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+using System.Drawing;
+
+namespace VectorDraw.Professional.vdObjects
+{
+    public class ToolTipDispPropsT
+    {
+        public Color FrameColor { get; set; }
+        public Color TextColor { get; set; }
+        public Font FontStyle { get; set; }
+    }
+}

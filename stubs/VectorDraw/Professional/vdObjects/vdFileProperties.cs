@@ -1,0 +1,14 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+
+namespace VectorDraw.Professional.vdObjects
+{
+    public class vdFileProperties
+    {
+        public FilePermissionsEnum FilePermissions { get; set; }
+        public enum FilePermissionsEnum
+        {
+            ReadWrite,
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+
+namespace VectorDraw.Professional.vdPrimaries
+{
+    public class vdDimstyle : VectorDraw.Professional.vdPrimaries.vdPrimary
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
+using System;
+
+namespace VectorDraw.WinMessages
+{
+    public class MessageManager
+    {
+        public struct MSG
+        {
+        }
+    }
+}
