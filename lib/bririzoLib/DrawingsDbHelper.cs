@@ -1,16 +1,48 @@
 using System;
 using System.Data;
+using System.IO;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.Components;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 
 namespace bririzoLib
 {
+    /// <summary>
+    /// Moves documents between vdDocument objects and drawing rows (DRNGDoc, DrngInDB, DRNGOriginalPath).
+    /// </summary>
     public class DrawingsDbHelper
     {
-        public vdDocument DocFromDataRow(DataRow row) { throw new NotImplementedException(); }
-        public void DocToDataRow(vdDocument doc, DataRow row) { throw new NotImplementedException(); }
-        public void DocToDataRow(vdDocument doc, DataRow row, string s) { throw new NotImplementedException(); }
+        /// <summary>The row's stored document, or the document opened from its original path when none is stored.</summary>
+        public vdDocument DocFromDataRow(DataRow row)
+        {
+            if (row["DRNGDoc"] is byte[] data)
+            {
+                vdDocument doc = new vdDocumentComponent().Document;
+                using (var ms = new MemoryStream(data))
+                    if (!doc.LoadFromStream(ms))
+                        throw new InvalidDataException("The stored drawing document cannot be read.");
+                return doc;
+            }
+            string path = row.Table.Columns.Contains("DRNGOriginalPath") ? row["DRNGOriginalPath"].ToString() : "";
+            if (path == "")
+                throw new InvalidDataException("The drawing has no stored document and no original file.");
+            return bririzoLibExt.LoadDocument(null, path, 1, 200);
+        }
+
+        /// <summary>Stores the document in the row (which must already be in its table) and marks it as kept in the database.</summary>
+        public void DocToDataRow(vdDocument doc, DataRow row, string s = "")
+        {
+            using (var ms = new MemoryStream())
+            {
+                doc.SaveToStream(ms);
+                row["DRNGDoc"] = ms.ToArray();
+            }
+            if (row.Table.Columns.Contains("DrngInDB"))
+                row["DrngInDB"] = "1";
+        }
+
+        /// <summary>Moves every figure of the layer, in all layouts of its document, by the offset.</summary>
         public void MoveFigures(vdLayer layer, gPoint offset) { throw new NotImplementedException(); }
     }
 }

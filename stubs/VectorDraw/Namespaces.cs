@@ -1,6 +1,4 @@
 // Stand-in for the VectorDraw CAD component: namespaces the drawings module imports and takes nothing from.
-namespace VectorDraw.Render { internal static class NamespaceMarker { } }
-namespace VectorDraw.Serialize { internal static class NamespaceMarker { } }
 namespace VectorDraw.Professional.Actions { internal static class NamespaceMarker { } }
 namespace VectorDraw.Professional.Constants { internal static class NamespaceMarker { } }
 namespace VectorDraw.Professional.vdInput { internal static class NamespaceMarker { } }

@@ -2,8 +2,10 @@ using System;
 
 namespace bririzoLib.bririzoServices
 {
+    /// <summary>Services of the program's library.</summary>
     public class BririzoAppServices
     {
-        public static AppLib Lib { get; set; }
+        /// <summary>Units tables.</summary>
+        public static AppLib Lib { get; } = new AppLib();
     }
 }

@@ -3,8 +3,10 @@ using bririzoLib.bririzoServices;
 
 namespace exnLib.exnServices
 {
+    /// <summary>Services of the program's library (the same as BririzoAppServices).</summary>
     public class ExnAppServices
     {
-        public static AppLib Lib { get; set; }
+        /// <summary>Units tables.</summary>
+        public static AppLib Lib => BririzoAppServices.Lib;
     }
 }

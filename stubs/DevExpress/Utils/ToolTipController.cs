@@ -4,8 +4,9 @@ using System.ComponentModel;
 
 namespace DevExpress.Utils
 {
+    /// <summary>Tool tip settings shared by a form's controls.</summary>
     public class ToolTipController : Component
     {
-        public AppearanceObject Appearance { get; set; }
+        public AppearanceObject Appearance { get; set; } = new AppearanceObject();
     }
 }

@@ -3,8 +3,10 @@ using System;
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>Kind of bar button.</summary>
     public enum BarButtonStyle
     {
+        Default,
         Check,
     }
 }

@@ -3,8 +3,15 @@ using System;
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>Link of an item in a popup menu.</summary>
     public class BarItemLink
     {
-        public BarItem Item { get; set; }
+        internal BarItemLink(BarItem item)
+        {
+            Item = item;
+        }
+
+        /// <summary>The linked item.</summary>
+        public BarItem Item { get; }
     }
 }

@@ -3,8 +3,10 @@ using System;
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>Data of ItemClick.</summary>
     public class ItemClickEventArgs : EventArgs
     {
+        /// <summary>The clicked item.</summary>
         public BarItem Item { get; set; }
     }
 }

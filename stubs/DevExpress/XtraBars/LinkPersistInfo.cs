@@ -3,9 +3,20 @@ using System;
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>Link of an item on a bar, sub item or popup menu.</summary>
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { }
+        /// <summary>Link to the item.</summary>
+        public LinkPersistInfo(BarItem item) : this(item, false) { }
+
+        /// <summary>Link to the item; beginGroup puts a separator before it.</summary>
+        public LinkPersistInfo(BarItem item, bool beginGroup)
+        {
+            Item = item;
+            BeginGroup = beginGroup;
+        }
+
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
     }
 }

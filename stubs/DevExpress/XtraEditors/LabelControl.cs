@@ -4,7 +4,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public class LabelControl : Control
+    /// <summary>Text label (a Windows Forms label).</summary>
+    public class LabelControl : Label
     {
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>Push button (a Windows Forms button).</summary>
     public class SimpleButton : Button
     {
     }

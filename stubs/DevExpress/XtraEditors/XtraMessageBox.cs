@@ -4,10 +4,25 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>Message box; shows the Windows Forms message box.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { throw new NotImplementedException(); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { throw new NotImplementedException(); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) { throw new NotImplementedException(); }
+        /// <summary>Shows a message with the given buttons.</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons);
+        }
+
+        /// <summary>Shows a message with the given buttons and icon.</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+
+        /// <summary>Shows a message with the given buttons, icon and default button.</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def)
+        {
+            return MessageBox.Show(text, caption, buttons, icon, def);
+        }
     }
 }

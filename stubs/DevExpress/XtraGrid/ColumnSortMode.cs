@@ -3,8 +3,10 @@ using System;
 
 namespace DevExpress.XtraGrid
 {
+    /// <summary>How a column sorts: by its values, or through the view's CustomColumnSort event.</summary>
     public enum ColumnSortMode
     {
+        Default,
         Custom,
     }
 }

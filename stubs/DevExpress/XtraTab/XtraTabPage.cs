@@ -4,8 +4,22 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabPage : Panel
+    /// <summary>Page of an XtraTabControl (a Windows Forms tab page) that can be hidden.</summary>
+    public class XtraTabPage : TabPage
     {
-        public bool PageVisible { get; set; }
+        private bool m_PageVisible = true;
+
+        internal XtraTabControl Owner { get; set; }
+
+        /// <summary>Whether the page's tab is shown.</summary>
+        public bool PageVisible
+        {
+            get { return m_PageVisible; }
+            set
+            {
+                m_PageVisible = value;
+                Owner?.SyncPages();
+            }
+        }
     }
 }

@@ -1,10 +1,10 @@
 // Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
 using System;
-using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
+    /// <summary>Data of CustomColumnSort: the handler compares Node1 with Node2 into Result.</summary>
     public class CustomColumnSortEventArgs : EventArgs
     {
         public TreeListNode Node1 { get; set; }

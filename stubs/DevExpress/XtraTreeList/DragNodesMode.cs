@@ -3,8 +3,10 @@ using System;
 
 namespace DevExpress.XtraTreeList
 {
+    /// <summary>Whether nodes can be dragged.</summary>
     public enum DragNodesMode
     {
+        None,
         Single,
     }
 }

@@ -4,8 +4,10 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
+    /// <summary>What lies under a point of a TreeList.</summary>
     public class TreeListHitInfo
     {
-        public TreeListNode Node { get; set; }
+        /// <summary>Node under the point, or null.</summary>
+        public TreeListNode Node { get; internal set; }
     }
 }

@@ -4,8 +4,21 @@ using DevExpress.XtraTreeList.Nodes.Operations;
 
 namespace DevExpress.XtraTreeList
 {
+    /// <summary>Visits the nodes of a TreeList.</summary>
     public class TreeListNodesIterator
     {
-        public void DoOperation(TreeListOperation op) { throw new NotImplementedException(); }
+        private readonly TreeList m_TreeList;
+
+        internal TreeListNodesIterator(TreeList treeList)
+        {
+            m_TreeList = treeList;
+        }
+
+        /// <summary>Runs the operation on every node, parents before children, in tree order.</summary>
+        public void DoOperation(TreeListOperation op)
+        {
+            foreach (var node in m_TreeList.AllNodes())
+                op.Execute(node);
+        }
     }
 }

@@ -3,9 +3,12 @@ using System;
 
 namespace DevExpress.XtraTreeList
 {
+    /// <summary>Behaviour options of a TreeList.</summary>
     public class TreeListOptionsBehavior
     {
-        public bool Editable { get; set; }
+        /// <summary>Whether node text can be edited in place.</summary>
+        public bool Editable { get; set; } = true;
+
         public TreeListEditorShowMode EditorShowMode { get; set; }
     }
 }

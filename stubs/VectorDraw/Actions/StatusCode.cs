@@ -6,5 +6,6 @@ namespace VectorDraw.Actions
     public enum StatusCode
     {
         Success,
+        Cancel,
     }
 }

@@ -3,8 +3,19 @@ using System;
 
 namespace VectorDraw.Geometry
 {
+    /// <summary>Geometry helpers.</summary>
     public static class Globals
     {
-        public static double RadiansToDegrees(double rad) { throw new NotImplementedException(); }
+        /// <summary>Radians to degrees.</summary>
+        public static double RadiansToDegrees(double rad)
+        {
+            return rad * 180.0 / Math.PI;
+        }
+
+        internal static double NormalizeAngle(double a)
+        {
+            a %= 2 * Math.PI;
+            return a < 0 ? a + 2 * Math.PI : a;
+        }
     }
 }

@@ -3,7 +3,16 @@ using System;
 
 namespace DevExpress.XtraEditors.Controls
 {
+    /// <summary>Arguments of a button editor's ButtonClick: the pressed button.</summary>
     public class ButtonPressedEventArgs : EventArgs
     {
+        /// <summary>Creates the arguments for the pressed button.</summary>
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        /// <summary>The pressed button.</summary>
+        public EditorButton Button { get; private set; }
     }
 }

@@ -3,10 +3,28 @@ using System;
 
 namespace DevExpress.XtraEditors.Controls
 {
+    /// <summary>An item of an image combo box: a description shown for a value.</summary>
     public class ImageComboBoxItem : DevExpress.XtraEditors.Controls.ComboBoxItem
     {
-        public ImageComboBoxItem() { }
+        /// <summary>Creates an empty item.</summary>
+        public ImageComboBoxItem()
+        {
+        }
+
+        /// <summary>Creates an item showing a description for a value (images are not shown).</summary>
+        public ImageComboBoxItem(string description, object value, int imageIndex)
+        {
+            Description = description;
+            Value = value;
+        }
+
+        /// <summary>The text shown for the item.</summary>
         public string Description { get; set; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) { }
+
+        /// <summary>Shows the description.</summary>
+        public override string ToString()
+        {
+            return Description ?? Convert.ToString(Value);
+        }
     }
 }

@@ -3,8 +3,10 @@ using System;
 
 namespace DevExpress.XtraEditors.Controls
 {
+    /// <summary>Whether a button editor's text can be typed.</summary>
     public enum TextEditStyles
     {
+        Standard,
         DisableTextEditor,
     }
 }

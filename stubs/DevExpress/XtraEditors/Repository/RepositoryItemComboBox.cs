@@ -4,8 +4,16 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a combo box editor.</summary>
     public class RepositoryItemComboBox : DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit
     {
-        public ComboBoxItemCollection Items { get; set; }
+        /// <summary>Creates the settings with an empty item list.</summary>
+        public RepositoryItemComboBox()
+        {
+            Items.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        /// <summary>The items offered.</summary>
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 }

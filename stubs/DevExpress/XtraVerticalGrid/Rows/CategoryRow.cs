@@ -3,6 +3,7 @@ using System;
 
 namespace DevExpress.XtraVerticalGrid.Rows
 {
+    /// <summary>Row grouping its child rows under its caption.</summary>
     public class CategoryRow : DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
     }

@@ -3,6 +3,7 @@ using System;
 
 namespace DevExpress.XtraVerticalGrid.Rows
 {
+    /// <summary>Row editing one property of the selected object.</summary>
     public class EditorRow : DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
     }

@@ -3,6 +3,7 @@ using System;
 
 namespace DevExpress.XtraVerticalGrid.Rows
 {
+    /// <summary>Editor row of a property grid.</summary>
     public class PGridEditorRow : DevExpress.XtraVerticalGrid.Rows.EditorRow
     {
         public bool IsChildRowsLoaded { get; set; }

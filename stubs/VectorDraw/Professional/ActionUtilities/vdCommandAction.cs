@@ -4,10 +4,28 @@ using VectorDraw.Professional.vdObjects;
 
 namespace VectorDraw.Professional.ActionUtilities
 {
+    /// <summary>Zoom commands.</summary>
     public class vdCommandAction
     {
-        public static void ZoomIn_Ex(vdDocument doc) { throw new NotImplementedException(); }
-        public static void ZoomOut_Ex(vdDocument doc) { throw new NotImplementedException(); }
-        public static void ZoomE_Ex(vdDocument doc) { throw new NotImplementedException(); }
+        /// <summary>Zooms in 1.5 times about the view centre.</summary>
+        public static void ZoomIn_Ex(vdDocument doc)
+        {
+            doc.Zoom(1.5, null);
+            doc.Redraw(true);
+        }
+
+        /// <summary>Zooms out 1.5 times about the view centre.</summary>
+        public static void ZoomOut_Ex(vdDocument doc)
+        {
+            doc.Zoom(1 / 1.5, null);
+            doc.Redraw(true);
+        }
+
+        /// <summary>Shows the whole drawing.</summary>
+        public static void ZoomE_Ex(vdDocument doc)
+        {
+            doc.ZoomExtents();
+            doc.Redraw(true);
+        }
     }
 }

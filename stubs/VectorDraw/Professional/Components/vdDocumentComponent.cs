@@ -4,9 +4,16 @@ using VectorDraw.Professional.vdObjects;
 
 namespace VectorDraw.Professional.Components
 {
+    /// <summary>Holds a document not shown in a control.</summary>
     public class vdDocumentComponent
     {
-        public vdDocumentComponent() { }
-        public vdDocument Document { get; set; }
+        /// <summary>A component with a new empty document.</summary>
+        public vdDocumentComponent()
+        {
+            Document = new vdDocument();
+        }
+
+        /// <summary>The document.</summary>
+        public vdDocument Document { get; private set; }
     }
 }

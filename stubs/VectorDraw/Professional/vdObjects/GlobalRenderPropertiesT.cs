@@ -4,8 +4,10 @@ using System.Drawing;
 
 namespace VectorDraw.Professional.vdObjects
 {
+    /// <summary>Colours used while picking.</summary>
     public class GlobalRenderPropertiesT
     {
-        public Color RubberBandColor { get; set; }
+        /// <summary>Colour of the rubber band line or rectangle.</summary>
+        public Color RubberBandColor { get; set; } = Color.Gray;
     }
 }

@@ -4,8 +4,10 @@ using VectorDraw.Professional.vdPrimaries;
 
 namespace VectorDraw.Professional.vdObjects
 {
+    /// <summary>A figure found under the cursor.</summary>
     public class TransformedFigure
     {
+        /// <summary>The figure.</summary>
         public vdFigure Entity { get; set; }
     }
 }

@@ -3,8 +3,10 @@ using System;
 
 namespace VectorDraw.Professional.vdObjects
 {
+    /// <summary>Base of every object of a document.</summary>
     public class vdBaseObject
     {
-        public vdDocument Document { get; set; }
+        /// <summary>The document the object belongs to (a document returns itself).</summary>
+        public vdDocument Document { get; internal set; }
     }
 }

@@ -3,8 +3,15 @@ using System;
 
 namespace VectorDraw.Professional.vdObjects
 {
+    /// <summary>A handle value to look an object up by.</summary>
     public class vdHandle
     {
-        public vdHandle(ulong h) { }
+        /// <summary>Wraps a handle value.</summary>
+        public vdHandle(ulong h)
+        {
+            Value = h;
+        }
+
+        internal ulong Value { get; private set; }
     }
 }

@@ -4,8 +4,10 @@ using System.Drawing;
 
 namespace VectorDraw.Professional.vdObjects
 {
+    /// <summary>Colours of a document.</summary>
     public class vdPalette
     {
-        public Color Background { get; set; }
+        /// <summary>Background colour.</summary>
+        public Color Background { get; set; } = Color.White;
     }
 }

@@ -3,8 +3,15 @@ using System;
 
 namespace VectorDraw.Professional.vdPrimaries
 {
+    /// <summary>Raw bytes handed to an image definition.</summary>
     public class ByteArray
     {
-        public ByteArray(byte[] b) { }
+        /// <summary>Wraps the bytes.</summary>
+        public ByteArray(byte[] b)
+        {
+            Bytes = b;
+        }
+
+        internal byte[] Bytes { get; private set; }
     }
 }

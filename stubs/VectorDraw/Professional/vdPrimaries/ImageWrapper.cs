@@ -4,8 +4,10 @@ using System.Drawing;
 
 namespace VectorDraw.Professional.vdPrimaries
 {
+    /// <summary>Holds the decoded image of an image definition.</summary>
     public class ImageWrapper
     {
+        /// <summary>The image.</summary>
         public Image Image { get; set; }
     }
 }

@@ -3,6 +3,7 @@ using System;
 
 namespace VectorDraw.Professional.vdPrimaries
 {
+    /// <summary>A dimension style (its name only; dimension text size follows the measured length).</summary>
     public class vdDimstyle : VectorDraw.Professional.vdPrimaries.vdPrimary
     {
     }

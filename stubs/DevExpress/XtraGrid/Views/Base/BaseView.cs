@@ -5,10 +5,14 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>Base of the grid views.</summary>
     public class BaseView : Component, ISupportInitialize
     {
-        public OptionsLayoutBase OptionsLayout { get; set; }
+        /// <summary>Layout settings.</summary>
+        public OptionsLayoutBase OptionsLayout { get; set; } = new OptionsLayoutBase();
+        /// <summary>Starts initialization.</summary>
         public void BeginInit() { }
+        /// <summary>Ends initialization.</summary>
         public void EndInit() { }
     }
 }

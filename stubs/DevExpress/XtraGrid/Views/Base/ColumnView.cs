@@ -3,8 +3,10 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>A view showing rows in columns.</summary>
     public class ColumnView : DevExpress.XtraGrid.Views.Base.BaseView
     {
-        public int FocusedRowHandle { get; set; }
+        /// <summary>Handle (display position) of the focused row, GridControl.InvalidRowHandle when none.</summary>
+        public virtual int FocusedRowHandle { get; set; } = GridControl.InvalidRowHandle;
     }
 }

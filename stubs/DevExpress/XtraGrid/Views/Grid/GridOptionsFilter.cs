@@ -3,6 +3,7 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    /// <summary>Designer settings of a grid view.</summary>
     public class GridOptionsFilter
     {
         public bool AllowFilterEditor { get; set; }

@@ -3,8 +3,17 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    /// <summary>Selection settings of a grid view.</summary>
     public class GridOptionsSelection
     {
-        public bool MultiSelect { get; set; }
+        private bool m_MultiSelect;
+        internal Action m_Changed;
+
+        /// <summary>Several rows can be selected.</summary>
+        public bool MultiSelect
+        {
+            get { return m_MultiSelect; }
+            set { m_MultiSelect = value; m_Changed?.Invoke(); }
+        }
     }
 }

@@ -3,9 +3,19 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    /// <summary>Display settings of a grid view.</summary>
     public class GridOptionsView
     {
-        public bool ShowGroupPanel { get; set; }
-        public bool ShowIndicator { get; set; }
+        private bool m_ShowIndicator = true;
+        internal Action m_Changed;
+
+        /// <summary>Designer setting (there is no group panel).</summary>
+        public bool ShowGroupPanel { get; set; } = true;
+        /// <summary>Whether the row indicator (row header) column is shown.</summary>
+        public bool ShowIndicator
+        {
+            get { return m_ShowIndicator; }
+            set { m_ShowIndicator = value; m_Changed?.Invoke(); }
+        }
     }
 }

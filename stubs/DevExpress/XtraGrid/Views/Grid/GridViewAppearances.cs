@@ -4,8 +4,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    /// <summary>Appearances of a grid view.</summary>
     public class GridViewAppearances
     {
-        public AppearanceObject SelectedRow { get; set; }
+        /// <summary>Appearance of selected rows (BackColor is the selection colour used).</summary>
+        public AppearanceObject SelectedRow { get; set; } = new AppearanceObject();
     }
 }

@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using bririzoLib;
+using ILVSLib.Notifications;
+using miraRix;
+
+namespace ILVSLib
+{
+    /// <summary>
+    /// The host's main window: a menu calling the drawings module, and tabs for the open sheets.
+    /// </summary>
+    public class MainFrm : Form, IMainFrmOperations
+    {
+        private readonly ToolStripStatusLabel m_Status = new ToolStripStatusLabel();
+        private readonly ToolStripMenuItem m_ModuleMenu = new ToolStripMenuItem("&Module");
+
+        public MainFrm(IProjectDomainExt proj)
+        {
+            Proj = proj;
+            Text = "Drawings";
+            Size = new Size(1000, 700);
+            proj.ProjUI.DocsContainer = new DocsContainerT { Dock = DockStyle.Fill };
+            Controls.Add(proj.ProjUI.DocsContainer);
+
+            var menu = new MenuStrip();
+            foreach (var module in new object[] { lncModules.PrjBook, lncModules.ProjLib, lncModules.PointCloud, "None" })
+                m_ModuleMenu.DropDownItems.Add(module.ToString(), null, (s, e) => SetModule((ToolStripMenuItem)s, module as lncModules?));
+            menu.Items.Add(m_ModuleMenu);
+            var drawings = new ToolStripMenuItem("&Drawings");
+            drawings.DropDownItems.Add("Drawings &tree", null, (s, e) => Proj.MdtrExec(ProjMdtrActions.EditTreeOfDrawings, null));
+            drawings.DropDownItems.Add("&Select drawing", null, (s, e) => SelectDrawing());
+            menu.Items.Add(drawings);
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+            var status = new StatusStrip();
+            status.Items.Add(m_Status);
+            Controls.Add(status);
+
+            SetModule((ToolStripMenuItem)m_ModuleMenu.DropDownItems[0], lncModules.PrjBook);
+            NotificationsManager.NotificationSent += OnNotification;
+        }
+
+        public IProjectDomainExt Proj { get; }
+
+        protected override void Dispose(bool disposing)
+        {
+            NotificationsManager.NotificationSent -= OnNotification;
+            base.Dispose(disposing);
+        }
+
+        private void SetModule(ToolStripMenuItem item, lncModules? module)
+        {
+            foreach (ToolStripMenuItem i in m_ModuleMenu.DropDownItems)
+                i.Checked = i == item;
+            Proj.ProjUI.ActiveModule = module.HasValue ? new ActiveModuleT { ModuleSpec = module.Value } : null;
+        }
+
+        private void SelectDrawing()
+        {
+            var action = new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.SelectDrawing);
+            if (action.PerformAction(null) && action.DrawingId != Guid.Empty)
+                m_Status.Text = "Selected: " + Proj.Services.ProjectsHostServices.LoadDrawing(action.DrawingId, "DRNGTitle").Rows[0]["DRNGTitle"];
+        }
+
+        private void OnNotification(object msg)
+        {
+            var viewMsg = msg as ProjectViewNotificationMessage;
+            if (viewMsg != null && viewMsg.Code == ProjectViewNotificationCode.DocumentOpen)
+                OpenSheet(viewMsg.Data.ToString());
+            else
+                m_Status.Text = msg.GetType().Name + ": " + msg.ToString();
+        }
+
+        private void OpenSheet(string sheetId)
+        {
+            var page = Proj.ProjUI.DocsContainer.FormIsOpen(sheetId) as TabPage;
+            if (page == null)
+            {
+                DataRow row = Proj.Services.ProjectsHostServices.LoadDrawing(new Guid(sheetId), "FieldsSpecId=1").Rows[0];
+                page = new DocsContainerT.DocPage(sheetId, (Guid)row["DRNGDrawingGID"], row["DRNGTitle"].ToString(),
+                    Proj.ProjectDrawingsManagement.SheetFromDB(null, sheetId, false, false));
+                Proj.ProjUI.DocsContainer.TabPages.Add(page);
+            }
+            Proj.ProjUI.DocsContainer.SelectedTab = page;
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Data;
+using HostServices;
+using ILVSLib;
+using bririzoMediatorLib;
+using VectorDraw.Professional.vdObjects;
+
+namespace bririzoLib
+{
+    /// <summary>
+    /// The open project: its store, drawings, user interface and mediator.
+    /// </summary>
+    public class ProjectDomain : IProjectDomainExt
+    {
+        private readonly MediatorBase m_Mediator;
+
+        public ProjectDomain(Services services, MediatorBase mediator)
+        {
+            Services = services;
+            m_Mediator = mediator;
+            ProjGID = services.ProjGID;
+            OperationId = Guid.NewGuid();
+            ProjectDrawingsManagement = new ProjectDrawingsManagement(ProjGID, services);
+            ProjUI = new ProjUI();
+        }
+
+        public Guid ProjGID { get; }
+
+        public Guid OperationId { get; }
+
+        public ProjectDrawingsManagement ProjectDrawingsManagement { get; }
+
+        public Services Services { get; }
+
+        public ProjUI ProjUI { get; }
+
+        /// <summary>
+        /// The project's sheets (SheetGID, DrawingGID).
+        /// </summary>
+        public DataTable Sheets
+        {
+            get
+            {
+                var sheets = new DataTable("Sheets");
+                sheets.Columns.Add("SheetGID", typeof(Guid));
+                sheets.Columns.Add("DrawingGID", typeof(Guid));
+                DataTable drawings = Services.LoadData(OperationId, null, new DataItem[] { DataItem.ProjectDrawingStrCatalogTbl },
+                    new string[] { ProjGID.ToString() }, new object[] { }, ObjectUseMode.Show, null).Tables[0];
+                foreach (DataRow row in drawings.Rows)
+                {
+                    var drawingGid = new Guid(row[Names.DrawingsColumnNames.DRNG_DRAWING_GID].ToString());
+                    if (drawingGid != Guid.Empty)
+                        sheets.Rows.Add(new Guid(row[Names.DrawingsColumnNames.DRNG_GID].ToString()), drawingGid);
+                }
+                return sheets;
+            }
+        }
+
+        public object MdtrExec(ProjMdtrActions action, object prms, bool b = true)
+        {
+            return m_Mediator.Exec(action, prms);
+        }
+
+        /// <summary>
+        /// The document of a sheet open in a tab, or null.
+        /// </summary>
+        public vdDocument GetOpenDoc(string sheetId)
+        {
+            return (ProjUI.DocsContainer?.FormIsOpen(sheetId) as DocsContainerT.DocPage)?.Document;
+        }
+
+        public IDrawingProperties GetDrawingProperties(string drawingGid, bool b)
+        {
+            return miraRix.DrawingProperties.Load(this, drawingGid);
+        }
+
+        /// <summary>
+        /// Deletes a sheet from the store and closes its tab.
+        /// </summary>
+        public void DeleteSheet(Guid operationId, Guid sheetId)
+        {
+            Services.ProjectsHostServices.DeleteSheet(operationId, sheetId, operationId, null);
+            ProjUI.CloseDocPage(ProjUI.DocsContainer?.FormIsOpen(sheetId.ToString()));
+        }
+    }
+}
