@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Components;
 using VectorDraw.Professional.vdObjects;
@@ -43,6 +44,14 @@ namespace bririzoLib
         }
 
         /// <summary>Moves every figure of the layer, in all layouts of its document, by the offset.</summary>
-        public void MoveFigures(vdLayer layer, gPoint offset) { throw new NotImplementedException(); }
+        public void MoveFigures(vdLayer layer, gPoint offset)
+        {
+            var m = new Matrix();
+            m.TranslateMatrix(offset.x, offset.y, offset.z);
+            vdDocument doc = layer.Document;
+            foreach (vdLayout layout in doc.LayOuts.Cast<vdLayout>().Concat(new[] { doc.Model }).Distinct())
+                foreach (vdFigure fig in layout.Entities.Cast<vdFigure>().Where(f => !f.Deleted && f.Layer == layer).ToList())
+                    fig.Transformby(m);
+        }
     }
 }

@@ -157,7 +157,7 @@ namespace bririzoLib
             }
         }
 
-        /// <summary>Reloads the insert's block from the file its ExternalReferencePath names.</summary>
+        /// <summary>Reloads the insert's block, and the images it shows, from the file its ExternalReferencePath names.</summary>
         public void ReloadExternalReferences(vdInsert xref)
         {
             vdDocument doc = xref.Document;
@@ -168,6 +168,11 @@ namespace bririzoLib
             block.ExternalReferencePath = path;
             foreach (var prop in xref.Block.XProperties)
                 block.XProperties[prop.Key] = prop.Value;
+            var source = new vdDocument();
+            if (source.Open(path))
+                foreach (vdImage img in source.Model.Entities.Cast<vdFigure>().OfType<vdImage>())
+                    foreach (vdImage target in block.Entities.Cast<vdFigure>().OfType<vdImage>().Where(t => t.ImageDefinition.Name == img.ImageDefinition.Name))
+                        target.ImageDefinition.Image = img.ImageDefinition.Image;
             xref.Block = block;
             xref.Update();
             doc.Blocks.Purge();
