@@ -50,7 +50,7 @@ namespace Drawings.Tests
             using (var form = new DrawingsTreeFrm(action, DrawingsTreeMode.SelectDrawing))
             {
                 Focus(form, folder.Id);
-                Assert.Equal(1, TestStore.AnswerMessageBoxes(() => TestStore.Click(form, "btnOk_Click")));
+                Assert.Equal(1, TestStore.AnswerDialogs(() => TestStore.Click(form, "btnOk_Click")));
                 Assert.Equal(System.Windows.Forms.DialogResult.None, form.DialogResult);
                 Assert.Equal(Guid.Empty, action.DrawingId);
             }

@@ -47,16 +47,16 @@ namespace Drawings.Tests
         }
 
         /// <summary>
-        /// Closes the message boxes a handler shows, and counts them.
+        /// Closes the message boxes and file dialogs an action shows, and counts them.
         /// </summary>
-        public static int AnswerMessageBoxes(Action action)
+        public static int AnswerDialogs(Action action)
         {
             int count = 0;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.GetType().FullName.Contains("MessageBox"))
+                    if (f.GetType().Namespace == "System.Windows.Forms")
                     {
                         count++;
                         f.Close();
