@@ -30,6 +30,8 @@ namespace ILVSLib
             menu.Items.Add(m_ModuleMenu);
             var drawings = new ToolStripMenuItem("&Drawings");
             drawings.DropDownItems.Add("Drawings &tree", null, (s, e) => Proj.MdtrExec(ProjMdtrActions.EditTreeOfDrawings, null));
+            drawings.DropDownItems.Add("Drawings and s&heets", null,
+                (s, e) => new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.Drawings).PerformAction(null));
             drawings.DropDownItems.Add("&Select drawing", null, (s, e) => SelectDrawing());
             menu.Items.Add(drawings);
             MainMenuStrip = menu;
