@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,21 +54,13 @@ namespace exnLib
         /// <summary>True when the text can be used as a file name (not blank, no reserved characters).</summary>
         public static bool IsValidFileName(this string f)
         {
-            if (string.IsNullOrWhiteSpace(f))
-                return false;
-            foreach (char c in f)
-                if (c < 32 || "\\/:*?\"<>|".IndexOf(c) >= 0)
-                    return false;
-            return true;
+            return ILVSLib.ilLIB.IsValidFileName(f);
         }
 
         /// <summary>Opens the file with the program the desktop associates with it.</summary>
         public static void OpenFile(this string f)
         {
-            if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
-                Process.Start(new ProcessStartInfo("xdg-open", "\"" + f + "\"") { UseShellExecute = false });
-            else
-                Process.Start(new ProcessStartInfo(f) { UseShellExecute = true });
+            ILVSLib.ilLIB.OpenFile(f);
         }
 
         /// <summary>A new document opened from the file; errors propagate to the caller.</summary>
