@@ -120,15 +120,7 @@ namespace bririzoLib
             DataTable sheets = m_Services.ProjectsHostServices.LoadSheetsOfDrawing(drawingGid, "DRNGGID");
             if (drawing.DrngIsVector())
             {
-                foreach (DataRow sheet in sheets.Rows)
-                {
-                    vdDocument sheetDoc = DocFromDB((Guid)sheet["DRNGGID"]);
-                    vdInsert ins = sheetDoc.MainDrawing();
-                    if (ins == null)
-                        continue;
-                    ins.Setup(0, 0, angle);
-                    DocToDB((Guid)sheet["DRNGGID"], sheetDoc);
-                }
+                EachSheetInsert(sheets, ins => ins.Setup(0, 0, angle));
                 return;
             }
             vdImage image = drawing.GetImageDrawingEx();
@@ -140,20 +132,28 @@ namespace bririzoLib
             try
             {
                 drawing.SaveAs(tmp);
-                foreach (DataRow sheet in sheets.Rows)
+                EachSheetInsert(sheets, ins =>
                 {
-                    vdDocument sheetDoc = DocFromDB((Guid)sheet["DRNGGID"]);
-                    vdInsert ins = sheetDoc.MainDrawing();
-                    if (ins == null)
-                        continue;
                     ins.Block.ExternalReferencePath = tmp;
                     ReloadExternalReferences(ins);
-                    DocToDB((Guid)sheet["DRNGGID"], sheetDoc);
-                }
+                });
             }
             finally
             {
                 File.Delete(tmp);
+            }
+        }
+
+        private void EachSheetInsert(DataTable sheets, Action<vdInsert> edit)
+        {
+            foreach (DataRow sheet in sheets.Rows)
+            {
+                vdDocument sheetDoc = DocFromDB((Guid)sheet["DRNGGID"]);
+                vdInsert ins = sheetDoc.MainDrawing();
+                if (ins == null)
+                    continue;
+                edit(ins);
+                DocToDB((Guid)sheet["DRNGGID"], sheetDoc);
             }
         }
 

@@ -41,7 +41,7 @@ namespace DevExpress.XtraTab
         {
             var selected = SelectedTabPage;
             base.TabPages.Clear();
-            foreach (var page in TabPages.m_Pages)
+            foreach (var page in TabPages.m_Items)
             {
                 if (page.PageVisible)
                     base.TabPages.Add(page);

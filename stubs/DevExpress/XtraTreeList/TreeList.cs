@@ -198,7 +198,7 @@ namespace DevExpress.XtraTreeList
         /// <summary>Removes the sort order of all columns; the nodes keep their order.</summary>
         public void ClearSorting()
         {
-            foreach (var col in Columns.m_Columns)
+            foreach (var col in Columns.m_Items)
                 col.ClearSortOrder();
         }
 
@@ -459,7 +459,7 @@ namespace DevExpress.XtraTreeList
 
         private List<TreeListColumn> VisibleColumns()
         {
-            return Columns.m_Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            return Columns.m_Items.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
         }
 
         private string NodeText(TreeListNode node)
@@ -485,7 +485,7 @@ namespace DevExpress.XtraTreeList
 
         private void SortNodes()
         {
-            var col = Columns.m_Columns.FirstOrDefault(c => c.SortOrder != SortOrder.None);
+            var col = Columns.m_Items.FirstOrDefault(c => c.SortOrder != SortOrder.None);
             if (col != null || CustomColumnSort != null)
                 Sort(m_Roots, Comparer<TreeListNode>.Create((a, b) => Compare(a, b, col)));
         }

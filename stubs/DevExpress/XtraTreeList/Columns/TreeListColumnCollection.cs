@@ -1,29 +1,13 @@
 // Stand-in for the DevExpress WinForms suite: built on Windows Forms controls, members the drawings module calls.
-using System;
-using System.Collections.Generic;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraTreeList.Columns
 {
     /// <summary>Columns of a TreeList.</summary>
-    public class TreeListColumnCollection
+    public class TreeListColumnCollection : OwnedCollection<TreeListColumn>
     {
-        private readonly TreeList m_Owner;
-        internal readonly List<TreeListColumn> m_Columns = new List<TreeListColumn>();
-
-        internal TreeListColumnCollection(TreeList owner)
+        internal TreeListColumnCollection(TreeList owner) : base(c => c.Owner = owner, owner.RefreshTexts)
         {
-            m_Owner = owner;
-        }
-
-        /// <summary>Adds columns.</summary>
-        public void AddRange(params TreeListColumn[] items)
-        {
-            foreach (var col in items)
-            {
-                col.Owner = m_Owner;
-                m_Columns.Add(col);
-            }
-            m_Owner.RefreshTexts();
         }
     }
 }

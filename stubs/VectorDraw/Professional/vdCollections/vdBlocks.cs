@@ -1,6 +1,4 @@
 // Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using VectorDraw.Professional.vdFigures;
@@ -11,33 +9,10 @@ using VectorDraw.Serialize;
 namespace VectorDraw.Professional.vdCollections
 {
     /// <summary>The block definitions of a document.</summary>
-    public class vdBlocks : IEnumerable
+    public class vdBlocks : vdNamedItems<vdBlock>
     {
-        internal readonly List<vdBlock> Items = new List<vdBlock>();
-        private readonly vdDocument m_Doc;
-
-        internal vdBlocks(vdDocument doc)
+        internal vdBlocks(vdDocument doc) : base(doc)
         {
-            m_Doc = doc;
-        }
-
-        /// <summary>The block not erased with that name (any case), or null.</summary>
-        public vdBlock FindName(string n)
-        {
-            return Items.Find(b => !b.Deleted && string.Equals(b.Name, n, StringComparison.OrdinalIgnoreCase));
-        }
-
-        /// <summary>Adds an empty block with that name, or returns the existing one.</summary>
-        public vdBlock Add(string n)
-        {
-            vdBlock b = FindName(n);
-            if (b == null)
-            {
-                b = new vdBlock { Name = n };
-                m_Doc.Register(b);
-                Items.Add(b);
-            }
-            return b;
         }
 
         /// <summary>
@@ -80,12 +55,6 @@ namespace VectorDraw.Professional.vdCollections
                 if (b != null && used.Add(b))
                     Mark(b.Entities, used);
             }
-        }
-
-        /// <summary>Enumerates a snapshot of the blocks.</summary>
-        public IEnumerator GetEnumerator()
-        {
-            return Items.ToArray().GetEnumerator();
         }
     }
 }
