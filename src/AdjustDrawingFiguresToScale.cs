@@ -198,6 +198,7 @@ namespace miraRix
                                                                  Doc=docSheet,
                                                                  SheetId=sheetGID
                                                              },false);
+            m_Proj.ProjectDrawingsManagement.DocToDB(sheetGID, docSheet);
         }
 
 

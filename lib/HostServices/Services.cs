@@ -148,11 +148,12 @@ namespace HostServices
         }
 
         /// <summary>
-        /// Releases this user's locks taken under the operation or before any operation loaded data; sheet locks stay until UnLockSheet.
+        /// Releases this user's locks (on the code only, when given) taken under the operation or before any operation
+        /// loaded data; sheet locks stay until UnLockSheet.
         /// </summary>
-        public void ReleaseLocks(Guid operationId)
+        public void ReleaseLocks(Guid operationId, string code = null)
         {
-            RemoveLocks(r => IsMine(r) && (string)r["Item"] != DataItem.tiDrawingSheet.ToString()
+            RemoveLocks(r => IsMine(r) && (string)r["Item"] != DataItem.tiDrawingSheet.ToString() && (code == null || (string)r["Code"] == code)
                 && ((Guid)r["OperationId"] == operationId || (Guid)r["OperationId"] == Guid.Empty));
         }
 

@@ -71,8 +71,18 @@ namespace ILVSLib
             var viewMsg = msg as ProjectViewNotificationMessage;
             if (viewMsg != null && viewMsg.Code == ProjectViewNotificationCode.DocumentOpen)
                 OpenSheet(viewMsg.Data.ToString());
+            else if (msg is SheetNotificationMessage sheetMsg)
+                ReloadSheets(sheetMsg.SheetSpec as SheetSpecNtfMsg);
             else
                 m_Status.Text = msg.GetType().Name + ": " + msg.ToString();
+        }
+
+        /// <summary>Shows the open sheets a message names (all of them when it names none) as stored.</summary>
+        private void ReloadSheets(SheetSpecNtfMsg spec)
+        {
+            foreach (DocsContainerT.DocPage page in Proj.ProjUI.DocsContainer.TabPages)
+                if (spec == null || page.Name == spec.SheetId.ToString() || page.DrawingGID == spec.DrawingId)
+                    page.Document = Proj.ProjectDrawingsManagement.SheetFromDB(null, page.Name, false, false);
         }
 
         private void OpenSheet(string sheetId)

@@ -29,7 +29,11 @@ namespace bririzoLib
 
             public List<object> UndoList { get; } = new List<object>();
 
-            public vdDocument Document => ((vdFramedControl)Controls[0]).BaseControl.ActiveDocument;
+            public vdDocument Document
+            {
+                get { return ((vdFramedControl)Controls[0]).BaseControl.ActiveDocument; }
+                set { ((vdFramedControl)Controls[0]).BaseControl.ActiveDocument = value; }
+            }
         }
 
         /// <summary>

@@ -102,13 +102,28 @@ namespace bririzoLib
             dt.AcceptChanges();
         }
 
-        /// <summary>Puts the drawing into the document as its main drawing insert.</summary>
+        /// <summary>Puts the drawing into the document as its main drawing insert, an external reference keeping its own layers.</summary>
         public void GetMainDrawing(vdDocument doc, string drawingGid, bool b)
         {
-            DocFromDB(new Guid(drawingGid)).DuplicateDocument(doc);
             vdInsert ins = doc.DocToInsert("Drawing");
             ins.Block.SetXProp("XRefIsMain", 1);
             ins.SetXProp(DrawingGIDProp, new Guid(drawingGid).ToString());
+            LoadMainDrawing(ins, new Guid(drawingGid));
+        }
+
+        /// <summary>Loads the drawing as stored into the insert's external-reference block.</summary>
+        private void LoadMainDrawing(vdInsert ins, Guid drawingGid)
+        {
+            string path = Path.Combine(bririzoLibExt.DBProjXRefsPath(m_ProjGid.ToString()), drawingGid + ".vdcl");
+            try
+            {
+                DocFromDB(drawingGid).SaveAs(path);
+                ins.Block.ExternalReferencePath = path;
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         /// <summary>
@@ -157,25 +172,14 @@ namespace bririzoLib
             }
         }
 
-        /// <summary>Reloads the insert's block, and the images it shows, from the file its ExternalReferencePath names.</summary>
+        /// <summary>Reloads the insert's external-reference drawing (with the images it holds) from the file its ExternalReferencePath names.</summary>
         public void ReloadExternalReferences(vdInsert xref)
         {
-            vdDocument doc = xref.Document;
             string path = xref.Block.ExternalReferencePath;
-            vdBlock block = doc.Blocks.AddFromFile(path, true);
-            if (block == null)
+            if (!File.Exists(path))
                 throw new FileNotFoundException("The external reference cannot be read.", path);
-            block.ExternalReferencePath = path;
-            foreach (var prop in xref.Block.XProperties)
-                block.XProperties[prop.Key] = prop.Value;
-            var source = new vdDocument();
-            if (source.Open(path))
-                foreach (vdImage img in source.Model.Entities.Cast<vdFigure>().OfType<vdImage>())
-                    foreach (vdImage target in block.Entities.Cast<vdFigure>().OfType<vdImage>().Where(t => t.ImageDefinition.Name == img.ImageDefinition.Name))
-                        target.ImageDefinition.Image = img.ImageDefinition.Image;
-            xref.Block = block;
+            xref.Block.ExternalReferencePath = path;
             xref.Update();
-            doc.Blocks.Purge();
         }
 
         /// <summary>The sheet's document, or null when the sheet does not exist.</summary>

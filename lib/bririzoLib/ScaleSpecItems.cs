@@ -2,6 +2,7 @@ using System;
 
 namespace bririzoLib
 {
+    /// <summary>Tokens of a scale spec; the measured ortho values (f...) are the reference distances GetScale reads.</summary>
     public enum ScaleSpecItems
     {
         GLBSCALE,
@@ -19,13 +20,13 @@ namespace bririzoLib
         fRefMeasureX2,
         fRefMeasureY2,
         fScaleAngle,
-        fXValue,
-        fXStartVal,
-        fXEndVal,
-        fYFixedVal,
-        fYValue,
-        fYStartVal,
-        fYEndVal,
-        fXYFixedVal,
+        fXValue = HORREFDIST,
+        fXStartVal = HORREFDISTEDGSTRTX,
+        fXEndVal = HORREFDISTENDX,
+        fYFixedVal = HORREFDISTEDGSTRTY,
+        fYValue = VERTICALREFERENCE,
+        fYStartVal = VERTREFDISTSTRTY,
+        fYEndVal = VERTREFDISTENDY,
+        fXYFixedVal = VERTREFDISTSTRTX,
     }
 }

@@ -41,10 +41,16 @@ namespace bririzoLib
             get { return m_DataLocked; }
         }
 
-        /// <summary>Releases this user's locks taken under the action's operation id.</summary>
+        /// <summary>
+        /// Releases this user's locks taken under the action's operation id: only those on the action's ItemsCode
+        /// when it names any, so a nested action leaves its caller's locks in place.
+        /// </summary>
         public void ReleaseLocks()
         {
-            Services.ReleaseLocks(OperationId);
+            if (ItemsCode.Length == 0)
+                Services.ReleaseLocks(OperationId);
+            foreach (string code in ItemsCode)
+                Services.ReleaseLocks(OperationId, code);
         }
 
         /// <summary>Records the user holding the data ("" when none); another user's hold makes the data not editable.</summary>

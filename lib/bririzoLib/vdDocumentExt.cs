@@ -38,8 +38,6 @@ namespace bririzoLib
             new[] { ScaleSpecItems.fRefMeasureValue, ScaleSpecItems.fRefMeasureX1, ScaleSpecItems.fRefMeasureY1, ScaleSpecItems.fRefMeasureX2, ScaleSpecItems.fRefMeasureY2 },
             new[] { ScaleSpecItems.fXValue, ScaleSpecItems.fXStartVal, ScaleSpecItems.fYFixedVal, ScaleSpecItems.fXEndVal, ScaleSpecItems.fYFixedVal },
             new[] { ScaleSpecItems.fYValue, ScaleSpecItems.fXYFixedVal, ScaleSpecItems.fYStartVal, ScaleSpecItems.fXYFixedVal, ScaleSpecItems.fYEndVal },
-            new[] { ScaleSpecItems.HORREFDIST, ScaleSpecItems.HORREFDISTEDGSTRTX, ScaleSpecItems.HORREFDISTEDGSTRTY, ScaleSpecItems.HORREFDISTENDX, ScaleSpecItems.HORREFDISTEDGSTRTY },
-            new[] { ScaleSpecItems.VERTICALREFERENCE, ScaleSpecItems.VERTREFDISTSTRTX, ScaleSpecItems.VERTREFDISTSTRTY, ScaleSpecItems.VERTREFDISTSTRTX, ScaleSpecItems.VERTREFDISTENDY },
         };
 
         /// <summary>Snap modes a measuring view starts with.</summary>
@@ -152,11 +150,10 @@ namespace bririzoLib
             {
                 vdInsert ins = doc.MainDrawing();
                 bool oblique = props.ScaleSpecItemExists(ScaleSpecItems.fRefMeasureValue);
-                HashSet<string> drawn = new HashSet<string>();
                 for (int i = 0; i < m_ScaleDims.Length; i++)
                 {
                     ScaleSpecItems[] d = m_ScaleDims[i];
-                    if ((oblique && (i == 1 || i == 2)) || !props.ScaleSpecItemExists(d[0]) || !drawn.Add(d[0].ToString()))
+                    if ((oblique && i > 0) || !props.ScaleSpecItemExists(d[0]))
                         continue;
                     gPoint p1 = ToSheet(ins, new gPoint(props.ScaleSpecItem(d[1]), props.ScaleSpecItem(d[2]), 0));
                     gPoint p2 = ToSheet(ins, new gPoint(props.ScaleSpecItem(d[3]), props.ScaleSpecItem(d[4]), 0));
@@ -361,7 +358,7 @@ namespace bririzoLib
             return doc.Layers.FindName(layer.ToString()) ?? (create ? doc.Layers.Add(layer.ToString()) : null);
         }
 
-        /// <summary>Replaces the image of an image drawing by the bitmap (same pixel size, same centre).</summary>
+        /// <summary>Replaces the image of an image drawing by the bitmap (one unit wide, as images are opened; same centre).</summary>
         public static void ReplaceImage(this vdDocument doc, Bitmap bmp, ImageFormat fmt)
         {
             vdEntities owner;
@@ -370,8 +367,7 @@ namespace bririzoLib
                 throw new InvalidOperationException("The drawing holds no image.");
             Box b = img.BoundingBox;
             vdImageDef def = img.ImageDefinition;
-            double unit = def.Image != null && def.Image.Image != null && def.Image.Image.Width > 0 ? b.Width / def.Image.Image.Width : 1;
-            double w = bmp.Width * unit, h = bmp.Height * unit;
+            double w = 1, h = bmp.Height / (double)bmp.Width;
             using (MemoryStream ms = new MemoryStream())
             {
                 bmp.Save(ms, fmt);

@@ -1,6 +1,14 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using bririzoLib;
+using HostServices;
+using ILVSLib;
 using miraRix;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdObjects;
 using Xunit;
 
 namespace Drawings.Tests
@@ -28,6 +36,96 @@ namespace Drawings.Tests
             var props = new DrawingProperties { ScaleSpec = spec };
             Assert.True(props.GetGlobalScale(new VectorDraw.Professional.vdObjects.vdDocument(), out double scale));
             Assert.Equal(expected, scale, 6);
+        }
+    
+        /// <summary>A drawing of the project opened from the file, with one sheet; returns the drawing's id.</summary>
+        static string DrawingWithSheet(ProjectDomain proj, string file, out Guid sheet)
+        {
+            var doc = new vdDocument();
+            doc.Open(file);
+            string drawing = proj.ProjectDrawingsManagement.AddDrawing(proj.ProjGID, Path.GetFileNameWithoutExtension(file), file,
+                exnLib.DrawingType.DWG, true, 0, doc, null);
+            sheet = new Guid(proj.ProjectDrawingsManagement.AddSheet("sheet", drawing, DrawingOperationMode.Drawings));
+            return drawing;
+        }
+
+        static string Vdml()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "drawings-props-" + Guid.NewGuid() + ".vdml");
+            File.WriteAllText(file, "<vdml Version=\"1\"><Layer Name=\"0\"/><Layer Name=\"Walls\"/><Layout Name=\"Model\">" +
+                "<Line Layer=\"Walls\" P1=\"0,0,0\" P2=\"10,0,0\"/><Line P1=\"0,0,0\" P2=\"0,5,0\"/></Layout></vdml>");
+            return file;
+        }
+
+        [Fact]
+        public void EditedPropertiesAreStoredAndTheSheetsAdjustedToTheNewScale()
+        {
+            var proj = new TestStore().Open();
+            string drawing = DrawingWithSheet(proj, Vdml(), out Guid sheet);
+            var props = DrawingProperties.Load(proj, drawing);
+            props.ScaleSpec = props.GlobalScale("1:50");
+            props.Save(proj);
+            new AdjustDrawingFiguresToScale().Execute(proj.OperationId, proj, new Guid(drawing), props);
+
+            Assert.Equal("GLBSCALE=1:50", DrawingProperties.Load(proj, drawing).ScaleSpec);
+            vdDocument stored = proj.ProjectDrawingsManagement.DocFromDB(sheet);
+            Assert.Equal(0.02, stored.MainDrawing().Xscale, 9);
+            Assert.Equal(0.2, stored.Model.Entities.GetBoundingBox(false, false).Width, 9);
+            Assert.NotNull(stored.ExternalReferences.Single().Layers.FindName("Walls"));
+        }
+
+        [Fact]
+        public void AnImageSheetAtAPresetScaleShowsTheImagesRealSize()
+        {
+            var proj = new TestStore().Open();
+            string png = Path.Combine(Path.GetTempPath(), "drawings-props-" + Guid.NewGuid() + ".png");
+            using (var bmp = new Bitmap(400, 300))
+                bmp.Save(png);
+            float dpi;
+            using (var image = Image.FromFile(png))
+                dpi = image.HorizontalResolution;
+            string drawing = DrawingWithSheet(proj, png, out Guid sheet);
+            var props = DrawingProperties.Load(proj, drawing);
+            props.ScaleSpec = props.GlobalScale("1:50");
+            new AdjustDrawingFiguresToScale().Execute(proj.OperationId, proj, new Guid(drawing), props);
+
+            // 400 px of paper (in inches, then metres) at 1:50
+            Assert.Equal(400 / dpi * 0.0254 * 50, proj.ProjectDrawingsManagement.DocFromDB(sheet).Model.Entities.GetBoundingBox(false, false).Width, 4);
+        }
+
+        [Fact]
+        public void AMeasuredLengthSetsTheScaleThroughTheOperationForm()
+        {
+            var proj = new TestStore().Open();
+            string drawing = DrawingWithSheet(proj, Vdml(), out _);
+            var props = (DrawingProperties)proj.GetDrawingProperties(drawing, true);
+            var action = new EditDrawingPropertiesAction(proj.OperationId, proj);
+            using (var propsFrm = new DrawingPropertiesFrm(proj.OperationId, action, props, proj.ProjectDrawingsManagement.DocFromDB(new Guid(drawing)), 0))
+            using (var op = new DrawingOpFrm(proj, propsFrm, DrawingOps.doGetScale))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                op.GetType().GetMethod("LoadDrawing", flags).Invoke(op, null);
+                op.GetType().GetProperty("m_ScaleLength", flags).SetValue(op, 5.0);
+                op.GetType().GetMethod("SetScaleSpec", flags).Invoke(op, new object[] { new gPoint(0, 0, 0), new gPoint(10, 0, 0) });
+                op.GetType().GetMethod("UpdateProps", flags).Invoke(op, null);
+            }
+
+            Assert.Equal(0.5, props.ScaleX(new vdDocument()), 9);
+            Assert.Equal(0.5, props.ScaleY(new vdDocument()), 9);
+        }
+
+        [Fact]
+        public void ANestedActionLeavesTheTreesLocks()
+        {
+            var store = new TestStore();
+            var alice = store.Open("alice");
+            string drawing = DrawingWithSheet(alice, Vdml(), out _);
+            Assert.True(new DrawingsTree(alice, DrawingsTreeMode.All).DataLocked);
+
+            // refused: the drawing has a sheet; its locks are released all the same
+            Assert.ThrowsAny<Exception>(() => new DeleteDrawingAction(alice.OperationId, alice).PerformAction("DrawingGID=" + drawing));
+
+            Assert.Equal("alice", new DrawingsTree(store.Open("bob"), DrawingsTreeMode.All).UserEditingData);
         }
     }
 }

@@ -127,6 +127,11 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
+        private bool IsCategory(string caption, RowCollection rows)
+        {
+            return rows.m_Rows.Any(r => (r is CategoryRow && r.Properties.Caption == caption) || IsCategory(caption, r.ChildRows));
+        }
+
         private void Grid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
             var rep = (e.ChangedItem?.PropertyDescriptor as RowDescriptor)?.Row.Properties.RowEdit;
@@ -215,7 +220,8 @@ namespace DevExpress.XtraVerticalGrid
             public override Type ComponentType => m_Inner.ComponentType;
             public override Type PropertyType => m_Inner.PropertyType;
             public override bool IsReadOnly => Locked && Button == null;
-            public override string DisplayName => Row.Properties.Caption ?? Name;
+            // Mono's PropertyGrid drops a category holding a property labelled as the category: such a label gets a space.
+            public override string DisplayName => (Row.Properties.Caption ?? Name) + (m_Owner.IsCategory(Row.Properties.Caption ?? Name, m_Owner.Rows) ? " " : "");
             public override string Category => m_Category ?? base.Category;
             public override string Description => m_Inner.Description;
 
@@ -274,7 +280,20 @@ namespace DevExpress.XtraVerticalGrid
 
                 public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
                 {
-                    m_Row.m_Owner.PressButton(m_Row.Button);
+                    // Raised once the grid's edit is over, and what it throws goes to the program's handler, as a click's does
+                    // (Mono's PropertyGrid would swallow it).
+                    m_Row.m_Owner.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            m_Row.m_Owner.PressButton(m_Row.Button);
+                        }
+                        catch (Exception e)
+                        {
+                            Application.OnThreadException(e);
+                            m_Row.m_Owner.Refresh();
+                        }
+                    }));
                     return m_Row.GetValue(null);
                 }
             }

@@ -76,7 +76,7 @@ namespace VectorDraw.Serialize
                 return;
             XElement e = new XElement(name);
             p.WriteXml(e);
-            vdEntities ents = p is vdBlock ? ((vdBlock)p).Entities : p is vdLayout ? ((vdLayout)p).Entities : null;
+            vdEntities ents = p is vdBlock ? (((vdBlock)p).XRefDocument == null ? ((vdBlock)p).Entities : null) : p is vdLayout ? ((vdLayout)p).Entities : null;
             if (ents != null)
                 foreach (vdFigure f in ents)
                     e.Add(WriteFigure(f));

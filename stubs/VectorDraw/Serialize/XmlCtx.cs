@@ -48,9 +48,12 @@ namespace VectorDraw.Serialize
             b = Doc.Blocks.Add(name);
             Copy(s, b);
             b.SetXRefPath(s.ExternalReferencePath);
-            foreach (vdFigure f in s.Entities)
-                if (!f.Deleted)
-                    b.Entities.AddItem(Clone(f));
+            if (s.XRefDocument != null)
+                b.SetXRef(VdXml.Write(s.XRefDocument), s.XRefDocument.FileName);
+            else
+                foreach (vdFigure f in s.Entities)
+                    if (!f.Deleted)
+                        b.Entities.AddItem(Clone(f));
             return b;
         }
 

@@ -53,7 +53,7 @@ namespace VectorDraw.Professional.vdFigures
             vdDocument doc = Document ?? (Block == null ? null : Block.Document);
             if (Block == null || doc == null)
                 return r;
-            XmlCtx c = new XmlCtx(doc, Block.Document ?? doc);
+            XmlCtx c = new XmlCtx(doc, Block.XRefDocument ?? Block.Document ?? doc);
             foreach (vdFigure f in Block.Entities.Items)
             {
                 TextFigure t = f as TextFigure;

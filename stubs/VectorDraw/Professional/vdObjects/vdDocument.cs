@@ -230,7 +230,7 @@ namespace VectorDraw.Professional.vdObjects
                         f.PenColor = new vdColor(vdColor.ColorType.ByLayer);
         }
 
-        /// <summary>Opens a .vdml/.vdcl drawing or a raster image (as one image figure in Model); sets FileName.</summary>
+        /// <summary>Opens a .vdml/.vdcl drawing or a raster image (as one image figure in Model, one unit wide); sets FileName.</summary>
         public bool Open(string fileName)
         {
             string path = LocalPath(fileName);
@@ -244,8 +244,7 @@ namespace VectorDraw.Professional.vdObjects
                 ClearAll();
                 vdImageDef def = Images.Add(Path.GetFileNameWithoutExtension(path));
                 def.InternalSetBytes(new ByteArray(bytes));
-                Image i = def.Image.Image;
-                Model.Entities.AddItem(new vdImage(this, def, new gPoint(0, 0, 0), i.Width, i.Height));
+                Model.Entities.AddItem(new vdImage(this, def, new gPoint(0, 0, 0), 1, 0));
             }
             else if (!LoadFromStream(new MemoryStream(bytes)))
                 return false;

@@ -24,7 +24,8 @@ namespace VectorDraw.Professional.vdPrimaries
 
         /// <summary>
         /// The file the block is an external reference to. Setting it to an existing drawing file loads that
-        /// file's Model figures into the block (they are kept in the document, the file need not stay).
+        /// drawing as the block's external-reference document: its Model figures, on its own layers, are the
+        /// block's figures (kept in the document, the file need not stay).
         /// </summary>
         public string ExternalReferencePath
         {
@@ -37,15 +38,21 @@ namespace VectorDraw.Professional.vdPrimaries
                     return;
                 vdDocument x = new vdDocument();
                 x.Open(path);
-                Entities.RemoveAll();
-                XmlCtx c = new XmlCtx(Document, x);
-                foreach (vdFigure f in x.Model.Entities.Items)
-                    Entities.AddItem(c.Clone(f));
-                XRefDocument = x;
+                SetXRef(VdXml.Write(x), value);
             }
         }
 
+        /// <summary>The drawing an external-reference block shows, or null.</summary>
         internal vdDocument XRefDocument { get; private set; }
+
+        /// <summary>Makes the block an external reference to a drawing read from its XML (named fileName).</summary>
+        internal void SetXRef(XElement vdml, string fileName)
+        {
+            XRefDocument = new vdDocument();
+            VdXml.Read(XRefDocument, vdml);
+            XRefDocument.FileName = fileName == null ? "" : vdDocument.LocalPath(fileName);
+            Entities = XRefDocument.Model.Entities;
+        }
 
         internal void SetXRefPath(string path)
         {
@@ -57,12 +64,16 @@ namespace VectorDraw.Professional.vdPrimaries
             base.WriteXml(e);
             if (m_XRefPath != null)
                 e.SetAttributeValue("XRef", m_XRefPath);
+            if (XRefDocument != null)
+                e.Add(VdXml.Write(XRefDocument));
         }
 
         internal override void ReadXml(XElement e, XmlCtx c)
         {
             base.ReadXml(e, c);
             m_XRefPath = (string)e.Attribute("XRef");
+            if (e.Element("vdml") != null)
+                SetXRef(e.Element("vdml"), m_XRefPath);
         }
     }
 }
