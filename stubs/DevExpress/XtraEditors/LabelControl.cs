@@ -4,8 +4,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>Text label (a Windows Forms label).</summary>
+    /// <summary>Text label (a Windows Forms label) sized to its whole text, whatever size the designer gives it.</summary>
     public class LabelControl : Label
     {
+        /// <summary>A label that sizes itself to its text.</summary>
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
     }
 }
