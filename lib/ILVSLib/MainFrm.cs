@@ -33,7 +33,12 @@ namespace ILVSLib
             drawings.DropDownItems.Add("Drawings and s&heets", null,
                 (s, e) => new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.Drawings).PerformAction(null));
             drawings.DropDownItems.Add("&Select drawing", null, (s, e) => SelectDrawing());
+            drawings.DropDownItems.Add("Select &IFC model", null, (s, e) => SelectIfcModel());
+            drawings.DropDownItems.Add("IFC &models list", null, (s, e) => { using (var frm = new IfcDrawingsFrm_Grid(new EditIfcDrawingsAction(Proj.OperationId, Proj))) frm.ShowDialog(this); });
             menu.Items.Add(drawings);
+            var sheet = new ToolStripMenuItem("S&heet");
+            sheet.DropDownItems.Add("&Grid lines", null, (s, e) => GridLines());
+            menu.Items.Add(sheet);
             MainMenuStrip = menu;
             Controls.Add(menu);
             var status = new StatusStrip();
@@ -64,6 +69,29 @@ namespace ILVSLib
             var action = new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.SelectDrawing);
             if (action.PerformAction(null) && action.DrawingId != Guid.Empty)
                 m_Status.Text = "Selected: " + Proj.Services.ProjectsHostServices.LoadDrawing(action.DrawingId, "DRNGTitle").Rows[0]["DRNGTitle"];
+        }
+
+        private void SelectIfcModel()
+        {
+            Guid id = IfcDrawingsFrm.SelectModel(Proj);
+            if (id == Guid.Empty)
+                return;
+            DataRow row = Proj.Services.ProjectsHostServices.LoadDrawing(id, "DRNGTitle,DrngVersionId").Rows[0];
+            m_Status.Text = "Selected: " + row["DRNGTitle"] + ((int)row["DrngVersionId"] > 0 ? ", revision " + row["DrngVersionId"] : "");
+        }
+
+        private void GridLines()
+        {
+            var page = Proj.ProjUI.DocsContainer.SelectedTab as DocsContainerT.DocPage;
+            if (page == null)
+                return;
+            using (var frm = new GridDimensionsFrm(Proj.OperationId))
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    new GridSpec { m_XStep = frm.XDirLength, m_YStep = frm.YDirLength, m_Doc = page.Document, m_Region = page.Document.MainDrawing().BoundingBox }.BuildTheGrid(Proj);
+                    page.Document.Redraw(true);
+                    Proj.ProjectDrawingsManagement.DocToDB(new Guid(page.Name), page.Document);
+                }
         }
 
         private void OnNotification(object msg)
