@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Graphics;
 using UglyToad.PdfPig.Graphics.Colors;
+using UglyToad.PdfPig.Util;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
@@ -12,7 +14,7 @@ using VectorDraw.Professional.vdPrimaries;
 
 namespace PdfToVector
 {
-    /// <summary>Builds the figures of a document from the paths of a PDF page.</summary>
+    /// <summary>Builds the figures of a document from the paths and letters of a PDF page.</summary>
     public class PdfOperatorsInterpreter
     {
         private const int m_ProgressStep = 500;
@@ -45,7 +47,8 @@ namespace PdfToVector
 
         /// <summary>
         /// Adds a polyline (a line for two vertices, a one-vertex polyline for a point) for each outline of the page's
-        /// stroked or filled paths, in PDF points; cb gets progress text and stops the build by returning Cancelled.
+        /// stroked or filled paths and a text for each word of its letters, in PDF points; cb gets progress text and
+        /// stops the build by returning Cancelled.
         /// </summary>
         public BuildResult BuildDrawing(PdfToVectorBuildCallback cb)
         {
@@ -61,12 +64,15 @@ namespace PdfToVector
                 if (path.IsClipping || (!path.IsStroked && !path.IsFilled))
                     continue;
                 Color c = ToColor(path.IsStroked ? path.StrokeColor : path.FillColor);
-                if (!ConvertWhiteElements && c.R > 250 && c.G > 250 && c.B > 250)
+                if (IsSkipped(c))
                     continue;
                 foreach (PdfSubpath sp in path)
                     if (!AddSubpath(sp, c))
                         return BuildResult.MaxEntitiesExceeded;
             }
+            foreach (Word w in DefaultWordExtractor.Instance.GetWords(m_Page.Letters))
+                if (!AddText(w))
+                    return BuildResult.MaxEntitiesExceeded;
             return BuildResult.OK;
         }
 
@@ -106,6 +112,33 @@ namespace PdfToVector
             return Add(pts, false, c);
         }
 
+        /// <summary>
+        /// Adds the word as a text on the base line of its letters, its height the letters' size times TextHeightFactor
+        /// and its width factor TextWidthFactor; false once more than MaxEntitiesNo figures were added.
+        /// </summary>
+        private bool AddText(Word w)
+        {
+            Letter first = w.Letters[0], last = w.Letters[w.Letters.Count - 1];
+            Color c = ToColor(first.Color);
+            if (IsSkipped(c))
+                return true;
+            TextFigure t = new TextFigure();
+            t.SetUnRegisterDocument(m_Doc);
+            t.setDocumentDefaults();
+            t.Text = w.Text;
+            t.Position = new gPoint(first.StartBaseLine.X, first.StartBaseLine.Y, 0);
+            t.Height = first.PointSize * TextHeightFactor;
+            t.WidthFactor = TextWidthFactor;
+            t.Rotation = Math.Atan2(last.EndBaseLine.Y - first.StartBaseLine.Y, last.EndBaseLine.X - first.StartBaseLine.X);
+            return AddFigure(t, c);
+        }
+
+        /// <summary>Whether a figure of colour c is left out (white ones unless ConvertWhiteElements).</summary>
+        private bool IsSkipped(Color c)
+        {
+            return !ConvertWhiteElements && c.R > 250 && c.G > 250 && c.B > 250;
+        }
+
         private void Append(List<gPoint> pts, PdfPoint p)
         {
             gPoint g = new gPoint(p.X, p.Y, 0);
@@ -133,6 +166,12 @@ namespace PdfToVector
                 pl.Closed = closed;
                 f = pl;
             }
+            return AddFigure(f, c);
+        }
+
+        /// <summary>Adds f in colour c to the Model; false once more than MaxEntitiesNo figures were added.</summary>
+        private bool AddFigure(vdFigure f, Color c)
+        {
             f.PenColor = new vdColor(c);
             m_Doc.Model.Entities.AddItem(f);
             m_Count++;

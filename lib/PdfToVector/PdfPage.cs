@@ -8,7 +8,7 @@ using Pig = UglyToad.PdfPig;
 namespace PdfToVector
 {
     /// <summary>
-    /// One page of a PDF file read by <see cref="PdfDocument.ReadPdfFile"/>: its paths, read from the
+    /// One page of a PDF file read by <see cref="PdfDocument.ReadPdfFile"/>: its paths and letters, read from the
     /// file when first needed.
     /// </summary>
     public class PdfPage
@@ -16,6 +16,7 @@ namespace PdfToVector
         private readonly string m_File;
         private readonly Pig.ParsingOptions m_Options;
         private List<PdfPath> m_Paths;
+        private List<Letter> m_Letters;
 
         internal PdfPage(string file, int number, Pig.ParsingOptions options)
         {
@@ -35,9 +36,19 @@ namespace PdfToVector
             }
         }
 
+        internal List<Letter> Letters
+        {
+            get
+            {
+                Load();
+                return m_Letters;
+            }
+        }
+
         internal void Read(Page page)
         {
             m_Paths = page.Paths.ToList();
+            m_Letters = page.Letters.ToList();
         }
 
         private void Load()

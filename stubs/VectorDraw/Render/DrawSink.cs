@@ -62,20 +62,25 @@ namespace VectorDraw.Render
                 m_G.DrawLines(pen, p);
         }
 
-        internal override void Text(string s, gPoint pos, double h, double rot, Color c)
+        internal override void Text(string s, gPoint pos, double h, double rot, Color c, double wf = 1)
         {
             float size = (float)(h * m_Scale);
             if (Force != null)
-                base.Text(s, pos, h, rot, c);
-            if (Force != null || size < 1 || size > 5000 || string.IsNullOrEmpty(s))
+                base.Text(s, pos, h, rot, c, wf);
+            if (Force != null || size < 1 || size > 5000 || wf <= 0 || string.IsNullOrEmpty(s))
                 return;
             GraphicsState st = m_G.Save();
             PointF o = S(pos);
             m_G.TranslateTransform(o.X, o.Y);
             m_G.RotateTransform((float)(-rot * 180 / Math.PI));
-            using (Font f = new Font(FontFamily.GenericSansSerif, size, GraphicsUnit.Pixel))
+            m_G.ScaleTransform((float)wf, 1);
+            m_G.SmoothingMode = SmoothingMode.AntiAlias;
+            using (GraphicsPath p = new GraphicsPath())
             using (Brush b = new SolidBrush(Fix(c)))
-                m_G.DrawString(s, f, b, -size * 0.1f, -size * 1.2f);
+            {
+                p.AddString(s, FontFamily.GenericSansSerif, 0, size, new PointF(-size * 0.1f, -size * 1.2f), StringFormat.GenericDefault);
+                m_G.FillPath(b, p);
+            }
             m_G.Restore(st);
         }
 

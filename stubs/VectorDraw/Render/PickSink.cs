@@ -27,9 +27,9 @@ namespace VectorDraw.Render
                 Distance = Math.Min(Distance, Closest(pts[i], pts[(i + 1) % n], m_P, true).Distance2D(m_P));
         }
 
-        internal override void Text(string s, gPoint pos, double h, double rot, Color c)
+        internal override void Text(string s, gPoint pos, double h, double rot, Color c, double wf = 1)
         {
-            if (Inside(TextFrame(s, pos, h, rot), m_P))
+            if (Inside(TextFrame(s, pos, h, rot, wf), m_P))
                 Distance = 0;
         }
 

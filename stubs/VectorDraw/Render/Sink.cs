@@ -12,9 +12,9 @@ namespace VectorDraw.Render
     {
         internal abstract void Poly(IList<gPoint> pts, bool closed, Color c);
 
-        internal virtual void Text(string s, gPoint pos, double h, double rot, Color c)
+        internal virtual void Text(string s, gPoint pos, double h, double rot, Color c, double wf = 1)
         {
-            Poly(TextFrame(s, pos, h, rot), true, c);
+            Poly(TextFrame(s, pos, h, rot, wf), true, c);
         }
 
         internal virtual void Picture(vdImageDef def, gPoint p0, gPoint px, gPoint py, Color c)
@@ -31,9 +31,9 @@ namespace VectorDraw.Render
             return new[] { p0, px, new gPoint(px.x + py.x - p0.x, px.y + py.y - p0.y, p0.z), py };
         }
 
-        internal static gPoint[] TextFrame(string s, gPoint pos, double h, double rot)
+        internal static gPoint[] TextFrame(string s, gPoint pos, double h, double rot, double wf)
         {
-            double w = 0.6 * h * Math.Max(1, (s ?? "").Length), c = Math.Cos(rot), n = Math.Sin(rot);
+            double w = 0.6 * h * wf * Math.Max(1, (s ?? "").Length), c = Math.Cos(rot), n = Math.Sin(rot);
             return Frame(pos, new gPoint(pos.x + c * w, pos.y + n * w), new gPoint(pos.x - n * h, pos.y + c * h));
         }
 

@@ -9,13 +9,19 @@ using VectorDraw.Serialize;
 namespace VectorDraw.Professional.vdFigures
 {
     /// <summary>A single line of text; with a Tag it is an attribute definition of a block.</summary>
-    internal class TextFigure : VectorDraw.Professional.vdPrimaries.vdFigure
+    public class TextFigure : VectorDraw.Professional.vdPrimaries.vdFigure
     {
-        internal string Text = "";
+        /// <summary>The text shown.</summary>
+        public string Text = "";
         internal string Tag;
-        internal gPoint Position = new gPoint(0, 0, 0);
-        internal double Height = 1;
-        internal double Rotation;
+        /// <summary>Start of the base line.</summary>
+        public gPoint Position = new gPoint(0, 0, 0);
+        /// <summary>Height of the letters.</summary>
+        public double Height = 1;
+        /// <summary>Angle of the base line, in radians.</summary>
+        public double Rotation;
+        /// <summary>Width of the letters relative to their usual width.</summary>
+        public double WidthFactor = 1;
 
         internal override void Transform(Matrix m)
         {
@@ -35,7 +41,7 @@ namespace VectorDraw.Professional.vdFigures
             double w = Height, h = Height, r = Rotation;
             m.TransformFrame(ref p, ref w, ref h, ref r);
             s.Node(p, OsnapMode.INS);
-            s.Text(text, p, Math.Abs(h), r, c);
+            s.Text(text, p, Math.Abs(h), r, c, WidthFactor);
         }
 
         internal override void WriteXml(XElement e)
@@ -47,6 +53,7 @@ namespace VectorDraw.Professional.vdFigures
             e.SetAttributeValue("P", Xs.P(Position));
             e.SetAttributeValue("Ht", Xs.N(Height));
             e.SetAttributeValue("R", Xs.N(Rotation));
+            e.SetAttributeValue("Wf", Xs.N(WidthFactor));
         }
 
         internal override void ReadXml(XElement e, XmlCtx c)
@@ -57,6 +64,7 @@ namespace VectorDraw.Professional.vdFigures
             Position = Xs.P(e, "P");
             Height = Xs.D(e, "Ht", 1);
             Rotation = Xs.D(e, "R");
+            WidthFactor = Xs.D(e, "Wf", 1);
         }
     }
 }
