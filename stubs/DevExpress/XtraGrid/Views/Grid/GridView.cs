@@ -263,6 +263,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CurrentCellChanged += OnCurrentCellChanged;
             g.CellClick += OnCellClick;
             g.ColumnHeaderMouseClick += OnHeaderClick;
+            g.MouseClick += OnGridMouseClick;
             g.KeyDown += OnGridKeyDown;
             g.Scroll += (s, e) => CloseEditor();
             ApplyOptions();
@@ -712,6 +713,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (Control.ModifierKeys == Keys.None && TryEdit(e.RowIndex, col))
                 return;
             RowCellClick?.Invoke(this, new RowCellClickEventArgs { Column = col, CellValue = GetRowCellValue(e.RowIndex, col) });
+        }
+
+        /// <summary>A click on a row's indicator focuses the row, keeping the rows selected.</summary>
+        private void OnGridMouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView g = Grid;
+            DataGridView.HitTestInfo hit = g.HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0 || hit.RowIndex == m_FocusedRow)
+                return;
+            List<DataGridViewRow> selected = g.SelectedRows.Cast<DataGridViewRow>().ToList();
+            ChangeFocus(hit.RowIndex);
+            foreach (DataGridViewRow r in selected)
+                r.Selected = true;
         }
 
         private void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
