@@ -96,7 +96,11 @@ namespace HostServices
                     if (loadParams != null && loadParams.IfcModelId != Guid.Empty)
                         rows = rows.Where(r => (Guid)r["DRNGGID"] == loadParams.IfcModelId || (Guid)r["DRNGDrawingGID"] == loadParams.IfcModelId);
                 }
-                ds.Tables.Add(CopyRows(StoreTable(StoreTableOf(items[i].ToString())), rows, null, items[i].ToString()));
+                DataTable table = CopyRows(StoreTable(StoreTableOf(items[i].ToString())), rows, null, items[i].ToString());
+                // the catalogue holds the drawings' data, not their documents: a save of it never rewrites a document
+                if (items[i] == DataItem.ProjectDrawingStrCatalogTbl)
+                    table.Columns.Remove("DRNGDoc");
+                ds.Tables.Add(table);
             }
             if (mode == ObjectUseMode.Edit && lockItems != null)
                 foreach (var item in lockItems)
@@ -223,11 +227,16 @@ namespace HostServices
             return tableName == DataItem.ProjectDrawingsTree.ToString() || tableName == FoldersTable ? FoldersTable : DrawingsTable;
         }
 
-        /// <summary>A detached copy of rows (all columns, or the comma-separated fields), with no pending changes.</summary>
+        /// <summary>
+        /// A detached copy of rows (all columns, or the comma-separated fields), with no pending changes; its columns
+        /// have no default values, so a new row holds only what its caller sets and a save writes only that.
+        /// </summary>
         internal static DataTable CopyRows(DataTable store, IEnumerable<DataRow> rows, string fields, string name)
         {
             DataTable table = store.Clone();
             table.TableName = name;
+            foreach (DataColumn col in table.Columns)
+                col.DefaultValue = DBNull.Value;
             if (!string.IsNullOrEmpty(fields))
             {
                 var keep = fields.Split(',').Select(f => f.Trim()).ToList();

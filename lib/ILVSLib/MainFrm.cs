@@ -32,7 +32,10 @@ namespace ILVSLib
             drawings.DropDownItems.Add("Drawings &tree", null, (s, e) => Proj.MdtrExec(ProjMdtrActions.EditTreeOfDrawings, null));
             drawings.DropDownItems.Add("Drawings and s&heets", null,
                 (s, e) => new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.Drawings).PerformAction(null));
+            drawings.DropDownItems.Add("&Main drawings and sheets", null,
+                (s, e) => new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.MainDrawings).PerformAction(null));
             drawings.DropDownItems.Add("&Select drawing", null, (s, e) => SelectDrawing());
+            drawings.DropDownItems.Add("&Open sheets of a drawing", null, (s, e) => OpenSheets());
             drawings.DropDownItems.Add("Select &IFC model", null, (s, e) => SelectIfcModel());
             drawings.DropDownItems.Add("IFC &models list", null, (s, e) => { using (var frm = new IfcDrawingsFrm_Grid(new EditIfcDrawingsAction(Proj.OperationId, Proj))) frm.ShowDialog(this); });
             menu.Items.Add(drawings);
@@ -64,11 +67,26 @@ namespace ILVSLib
             Proj.ProjUI.ActiveModule = module.HasValue ? new ActiveModuleT { ModuleSpec = module.Value } : null;
         }
 
-        private void SelectDrawing()
+        /// <summary>The drawing chosen in the tree's selection mode, or Guid.Empty.</summary>
+        private Guid PickDrawing()
         {
             var action = new EditDrawingsTreeAction(Proj.OperationId, Proj, DrawingsTreeMode.SelectDrawing);
-            if (action.PerformAction(null) && action.DrawingId != Guid.Empty)
-                m_Status.Text = "Selected: " + Proj.Services.ProjectsHostServices.LoadDrawing(action.DrawingId, "DRNGTitle").Rows[0]["DRNGTitle"];
+            return action.PerformAction(null) ? action.DrawingId : Guid.Empty;
+        }
+
+        private void SelectDrawing()
+        {
+            Guid id = PickDrawing();
+            if (id != Guid.Empty)
+                m_Status.Text = "Selected: " + Proj.Services.ProjectsHostServices.LoadDrawing(id, "DRNGTitle").Rows[0]["DRNGTitle"];
+        }
+
+        private void OpenSheets()
+        {
+            Guid id = PickDrawing();
+            if (id != Guid.Empty)
+                foreach (DataRow row in Proj.Services.ProjectsHostServices.LoadSheetsOfDrawing(id, "DRNGGID").Rows)
+                    OpenSheet(row["DRNGGID"].ToString());
         }
 
         private void SelectIfcModel()

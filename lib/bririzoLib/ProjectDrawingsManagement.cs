@@ -214,14 +214,17 @@ namespace bririzoLib
             return (Guid)row["DRNGGID"];
         }
 
-        /// <summary>A document from its row; a sheet's main insert is marked with its drawing's id.</summary>
+        /// <summary>A document from its row; a sheet's main insert is marked with its drawing's id and shows the drawing as now stored.</summary>
         private vdDocument DocOfRow(DataRow row)
         {
             vdDocument doc = m_Drawings.DocFromDataRow(row);
             Guid drawing = (Guid)row["DRNGDrawingGID"];
             vdInsert ins = drawing != Guid.Empty ? doc.MainDrawing() : null;
             if (ins != null)
+            {
                 ins.SetXProp(DrawingGIDProp, drawing.ToString());
+                LoadMainDrawing(ins, drawing);
+            }
             return doc;
         }
 

@@ -38,30 +38,11 @@ namespace Drawings.Tests
             Assert.Equal(expected, scale, 6);
         }
     
-        /// <summary>A drawing of the project opened from the file, with one sheet; returns the drawing's id.</summary>
-        static string DrawingWithSheet(ProjectDomain proj, string file, out Guid sheet)
-        {
-            var doc = new vdDocument();
-            doc.Open(file);
-            string drawing = proj.ProjectDrawingsManagement.AddDrawing(proj.ProjGID, Path.GetFileNameWithoutExtension(file), file,
-                exnLib.DrawingType.DWG, true, 0, doc, null);
-            sheet = new Guid(proj.ProjectDrawingsManagement.AddSheet("sheet", drawing, DrawingOperationMode.Drawings));
-            return drawing;
-        }
-
-        static string Vdml()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "drawings-props-" + Guid.NewGuid() + ".vdml");
-            File.WriteAllText(file, "<vdml Version=\"1\"><Layer Name=\"0\"/><Layer Name=\"Walls\"/><Layout Name=\"Model\">" +
-                "<Line Layer=\"Walls\" P1=\"0,0,0\" P2=\"10,0,0\"/><Line P1=\"0,0,0\" P2=\"0,5,0\"/></Layout></vdml>");
-            return file;
-        }
-
         [Fact]
         public void EditedPropertiesAreStoredAndTheSheetsAdjustedToTheNewScale()
         {
             var proj = new TestStore().Open();
-            string drawing = DrawingWithSheet(proj, Vdml(), out Guid sheet);
+            string drawing = TestStore.DrawingWithSheet(proj, TestStore.Vdml(), out Guid sheet);
             var props = DrawingProperties.Load(proj, drawing);
             props.ScaleSpec = props.GlobalScale("1:50");
             props.Save(proj);
@@ -84,7 +65,7 @@ namespace Drawings.Tests
             float dpi;
             using (var image = Image.FromFile(png))
                 dpi = image.HorizontalResolution;
-            string drawing = DrawingWithSheet(proj, png, out Guid sheet);
+            string drawing = TestStore.DrawingWithSheet(proj, png, out Guid sheet);
             var props = DrawingProperties.Load(proj, drawing);
             props.ScaleSpec = props.GlobalScale("1:50");
             new AdjustDrawingFiguresToScale().Execute(proj.OperationId, proj, new Guid(drawing), props);
@@ -97,7 +78,7 @@ namespace Drawings.Tests
         public void AMeasuredLengthSetsTheScaleThroughTheOperationForm()
         {
             var proj = new TestStore().Open();
-            string drawing = DrawingWithSheet(proj, Vdml(), out _);
+            string drawing = TestStore.DrawingWithSheet(proj, TestStore.Vdml(), out _);
             var props = (DrawingProperties)proj.GetDrawingProperties(drawing, true);
             var action = new EditDrawingPropertiesAction(proj.OperationId, proj);
             using (var propsFrm = new DrawingPropertiesFrm(proj.OperationId, action, props, proj.ProjectDrawingsManagement.DocFromDB(new Guid(drawing)), 0))
@@ -119,7 +100,7 @@ namespace Drawings.Tests
         {
             var store = new TestStore();
             var alice = store.Open("alice");
-            string drawing = DrawingWithSheet(alice, Vdml(), out _);
+            string drawing = TestStore.DrawingWithSheet(alice, TestStore.Vdml(), out _);
             Assert.True(new DrawingsTree(alice, DrawingsTreeMode.All).DataLocked);
 
             // refused: the drawing has a sheet; its locks are released all the same

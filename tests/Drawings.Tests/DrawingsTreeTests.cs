@@ -109,5 +109,25 @@ namespace Drawings.Tests
             Assert.Equal("Plan 2", stored[Names.DrawingsColumnNames.DRNG_TITLE]);
             Assert.Equal("plan1.vdml", stored[Names.DrawingsColumnNames.DRNG_ORIGINAL_PATH]);
         }
+    
+        [Fact]
+        public void AReplacedDrawingStaysAfterTheTreeIsSavedAndItsSheetShowsIt()
+        {
+            var proj = new TestStore().Open();
+            string drawing = TestStore.DrawingWithSheet(proj, TestStore.Vdml(), out Guid sheet);
+            var tree = new DrawingsTree(proj, DrawingsTreeMode.All);
+
+            // the properties dialog that Replace opens (and its message) are closed, the last one first
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms[System.Windows.Forms.Application.OpenForms.Count - 1]?.Close();
+            timer.Start();
+            try { new DrawingReplace().Execute(proj, new Guid(drawing), TestStore.Vdml("<Line P1=\"0,5,0\" P2=\"10,5,0\"/>"), 1); }
+            finally { timer.Dispose(); }
+            tree.Save();
+
+            Assert.Equal(3, proj.ProjectDrawingsManagement.DocFromDB(new Guid(drawing)).Model.Entities.Count);
+            vdDocument shown = proj.ProjectDrawingsManagement.SheetFromDB(null, sheet.ToString(), false, false);
+            Assert.Equal(3, shown.ExternalReferences.Single().Model.Entities.Count);
+        }
     }
 }

@@ -7,6 +7,7 @@ using bririzoMediatorLib;
 using HostServices;
 using ILVSLib;
 using miraRix;
+using VectorDraw.Professional.vdObjects;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +30,26 @@ namespace Drawings.Tests
             var proj = new ProjectDomain(services, mediator);
             new DrawingsIntfc(mediator, proj);
             return proj;
+        }
+
+        /// <summary>A drawing of the project opened from the file, with one sheet; returns the drawing's id.</summary>
+        public static string DrawingWithSheet(ProjectDomain proj, string file, out Guid sheet)
+        {
+            var doc = new vdDocument();
+            doc.Open(file);
+            string drawing = proj.ProjectDrawingsManagement.AddDrawing(proj.ProjGID, Path.GetFileNameWithoutExtension(file), file,
+                exnLib.DrawingType.DWG, true, 0, doc, null);
+            sheet = new Guid(proj.ProjectDrawingsManagement.AddSheet("sheet", drawing, DrawingOperationMode.Drawings));
+            return drawing;
+        }
+
+        /// <summary>A drawing file: a line on layer Walls and one on layer 0, and the lines given as Line elements.</summary>
+        public static string Vdml(string lines = "")
+        {
+            string file = Path.Combine(Path.GetTempPath(), "drawings-props-" + Guid.NewGuid() + ".vdml");
+            System.IO.File.WriteAllText(file, "<vdml Version=\"1\"><Layer Name=\"0\"/><Layer Name=\"Walls\"/><Layout Name=\"Model\">" +
+                "<Line Layer=\"Walls\" P1=\"0,0,0\" P2=\"10,0,0\"/><Line P1=\"0,0,0\" P2=\"0,5,0\"/>" + lines + "</Layout></vdml>");
+            return file;
         }
 
         /// <summary>

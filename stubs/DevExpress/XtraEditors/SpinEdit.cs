@@ -38,9 +38,10 @@ namespace DevExpress.XtraEditors
             get { return (NumericUpDown)m_Inner; }
         }
 
+        // Left-aligned: Mono's NumericUpDown draws no right-aligned text in a narrow editor.
         internal override Control CreateInner()
         {
-            return new NumericUpDown { TextAlign = HorizontalAlignment.Right };
+            return new NumericUpDown();
         }
 
         internal override RepositoryItem CreateItem()

@@ -191,9 +191,11 @@ namespace DevExpress.XtraVerticalGrid
                 return GetProperties();
             }
 
+            // The rows read and write the selected object themselves; Mono's PropertyGrid shows its owner's own
+            // properties once a modal window has covered it, so the owner is this view.
             public override object GetPropertyOwner(PropertyDescriptor pd)
             {
-                return m_Owner.m_SelectedObject;
+                return this;
             }
         }
 
