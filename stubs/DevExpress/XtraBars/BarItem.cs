@@ -65,7 +65,19 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateView(bool inMenu)
         {
             ToolStripItem view = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            view.Click += (s, e) => PerformClick();
+            view.Click += (s, e) =>
+            {
+                // The command's exception goes to the program's handler here, so that the tool strip still
+                // closes its drop-down and lets the keyboard go after the click.
+                try
+                {
+                    PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    Application.OnThreadException(ex);
+                }
+            };
             return view;
         }
 
