@@ -49,6 +49,8 @@ namespace DevExpress.XtraBars
             Strip.AutoSize = false;
             Strip.GripStyle = ToolStripGripStyle.Hidden;
             Strip.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            if (OptionsBar.MultiLine)
+                Strip.LayoutStyle = ToolStripLayoutStyle.Flow;
             LinksPersistInfo.AddTo(Strip.Items, mainMenu);
             dock.AddBar(this);
         }

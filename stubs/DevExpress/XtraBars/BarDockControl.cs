@@ -18,6 +18,7 @@ namespace DevExpress.XtraBars
         {
             m_Bars.Add(bar);
             Controls.Add(bar.Strip);
+            bar.Strip.Resize += (s, e) => Arrange();
         }
 
         internal void Arrange()
@@ -28,7 +29,7 @@ namespace DevExpress.XtraBars
                 bar.Strip.Visible = bar.Shown;
                 if (!bar.Shown)
                     continue;
-                int height = bar.Strip.GetPreferredSize(Size.Empty).Height;
+                int height = bar.Strip.GetPreferredSize(new Size(Width, 0)).Height;
                 bar.Strip.SetBounds(0, y, Width, height);
                 y += height;
             }
