@@ -56,6 +56,9 @@ namespace DevExpress.XtraTreeList
             {
                 e.CancelEdit = !OptionsBehavior.Editable || VisibleColumns().Count != 1;
                 m_EditNode = e.CancelEdit ? null : e.Node.Tag as TreeListNode;
+                var edit = VisibleColumns().FirstOrDefault()?.ColumnEdit as RepositoryItemTextEdit;
+                foreach (var box in m_View.Controls.OfType<TextBox>())
+                    box.MaxLength = edit != null && edit.MaxLength > 0 ? edit.MaxLength : 32767;
             };
             m_View.AfterLabelEdit += View_AfterLabelEdit;
             m_View.KeyDown += (s, e) =>
