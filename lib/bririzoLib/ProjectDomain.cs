@@ -20,7 +20,7 @@ namespace bririzoLib
             m_Mediator = mediator;
             ProjGID = services.ProjGID;
             OperationId = Guid.NewGuid();
-            ProjectDrawingsManagement = new ProjectDrawingsManagement(ProjGID, services);
+            ProjectDrawingsManagement = new ProjectDrawingsManagement(this);
             ProjUI = new ProjUI();
         }
 

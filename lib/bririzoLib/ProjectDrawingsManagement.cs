@@ -20,14 +20,16 @@ namespace bririzoLib
     public class ProjectDrawingsManagement
     {
         private const string DrawingGIDProp = "DrawingGID";
+        private readonly IProjectDomainExt m_Proj;
         private readonly Guid m_ProjGid;
         private readonly Services m_Services;
 
-        /// <summary>Works on the drawings of the project in the store.</summary>
-        public ProjectDrawingsManagement(Guid projGid, Services services)
+        /// <summary>Works on the drawings of the project in its store.</summary>
+        public ProjectDrawingsManagement(IProjectDomainExt proj)
         {
-            m_ProjGid = projGid;
-            m_Services = services;
+            m_Proj = proj;
+            m_ProjGid = proj.ProjGID;
+            m_Services = proj.Services;
             m_Drawings = new DrawingsDbHelper();
         }
 
@@ -67,6 +69,9 @@ namespace bririzoLib
             int drawingType = m_Services.ProjectsHostServices.GetDrawingType(drawing);
             vdDocument sheetDoc = new vdDocumentComponent().Document;
             GetMainDrawing(sheetDoc, drawingGid, true);
+            // placed as the drawing's other sheets are: at its scale and rotation
+            IDrawingProperties props = m_Proj.GetDrawingProperties(drawingGid, true);
+            sheetDoc.AdjustDrawing(props.ScaleX(sheetDoc), props.ScaleY(sheetDoc), props.RotationAngle);
             var nodeType = mode == DrawingOperationMode.MainDrawings ? DrawingTreeNodeType.MainSheet : DrawingTreeNodeType.Sheet;
             DataRow row = NewRow(drawing, nodeType, title, drawing, (int)nodeType, drawingType);
             m_Drawings.DocToDataRow(sheetDoc, row);

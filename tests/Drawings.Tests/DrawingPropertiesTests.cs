@@ -53,6 +53,8 @@ namespace Drawings.Tests
             Assert.Equal(0.02, stored.MainDrawing().Xscale, 9);
             Assert.Equal(0.2, stored.Model.Entities.GetBoundingBox(false, false).Width, 9);
             Assert.NotNull(stored.ExternalReferences.Single().Layers.FindName("Walls"));
+            string later = proj.ProjectDrawingsManagement.AddSheet("later", drawing, DrawingOperationMode.Drawings);
+            Assert.Equal(0.02, proj.ProjectDrawingsManagement.DocFromDB(new Guid(later)).MainDrawing().Xscale, 9);
         }
 
         [Fact]
