@@ -41,6 +41,7 @@ namespace ILVSLib
             menu.Items.Add(drawings);
             var sheet = new ToolStripMenuItem("S&heet");
             sheet.DropDownItems.Add("&Grid lines", null, (s, e) => GridLines());
+            sheet.DropDownItems.Add("&Compare with file", null, (s, e) => CompareWithFile());
             menu.Items.Add(sheet);
             MainMenuStrip = menu;
             Controls.Add(menu);
@@ -110,6 +111,24 @@ namespace ILVSLib
                     page.Document.Redraw(true);
                     Proj.ProjectDrawingsManagement.DocToDB(new Guid(page.Name), page.Document);
                 }
+        }
+
+        /// <summary>Compares the open sheet with a file (a PDF's page) and shows the result on it; the result is not stored.</summary>
+        private void CompareWithFile()
+        {
+            var page = Proj.ProjUI.DocsContainer.SelectedTab as DocsContainerT.DocPage;
+            string file = page == null ? "" : exnLib.exnLibExt.GetDocName("", true, this);
+            int pageNo = exnLib.exnLibExt.FileIsPDF(file) ? SelectPDFPageFrm.GetPDFPage(file) : 1;
+            DialogResult images = file == "" || pageNo == 0 ? DialogResult.Cancel
+                : MessageBox.Show(this, "Compare as images?", "Compare with file", MessageBoxButtons.YesNoCancel);
+            if (images == DialogResult.Cancel)
+                return;
+            var props = (IDrawingProperties)Proj.MdtrExec(ProjMdtrActions.GetDrawingProperties, page.DrawingGID.ToString());
+            var prms = new DrawingsComparisonParams(props, page.Document) { DrawingPath = file, PageNo = pageNo, CompareImages = images == DialogResult.Yes,
+                VectorComparisonSensitivity = 6, ImageComparisonSensitivity = 10, ImageFixedHeight = 600 };
+            if ((bool)Proj.MdtrExec(ProjMdtrActions.SetOverlay, new bririzoMediatorLib.SetOverlayPrms { sheetDoc = page.Document, hostForm = page.Controls[0],
+                docGID = page.DrawingGID, parameters = prms, drawingsCompareForm = new bririzoMediatorLib.DrawingsCompareFormT() }))
+                page.Document.Redraw(true);
         }
 
         private void OnNotification(object msg)

@@ -65,7 +65,7 @@ namespace ILVSLib
             return ShowProgress(cb, ref cbData);
         }
 
-        /// <summary>Message shown on the form.</summary>
+        /// <summary>Message shown on the form; setting it also handles the clicks waiting (Cancel).</summary>
         public string Msg
         {
             get { return m_Label.Text; }
@@ -73,6 +73,7 @@ namespace ILVSLib
             {
                 m_Label.Text = value;
                 m_Label.Refresh();
+                Application.DoEvents();
             }
         }
 

@@ -328,8 +328,10 @@ namespace bririzoLib
         }
 
         /// <summary>
-        /// Scales (X and Y swapped when reverseXY) and rotates (degrees) the drawing's insert; with adjustOrigin the
-        /// drawing point origin is then moved onto targetOrigin.
+        /// Scales (X and Y swapped when reverseXY) and rotates (degrees) the drawing's insert; when both points are
+        /// given, the figures in its block are moved so that origin comes onto targetOrigin (both in drawing
+        /// coordinates), where a comparison reads them. adjustOrigin (altering the drawing's own origin) is false at
+        /// the callers and not done.
         /// </summary>
         public static void AdjustDrawing(this vdDocument doc, double sx, double sy, double rotation, bool reverseXY, bool adjustOrigin, gPoint origin, gPoint targetOrigin)
         {
@@ -337,12 +339,12 @@ namespace bririzoLib
             if (ins == null)
                 throw new InvalidOperationException("The drawing has no insert to adjust.");
             ins.Setup(reverseXY ? sy : sx, reverseXY ? sx : sy, rotation);
-            if (adjustOrigin && origin != null && targetOrigin != null)
+            if (origin != null && targetOrigin != null)
             {
-                gPoint p = Place(ins, origin);
-                gPoint o = ins.InsertionPoint;
-                ins.InsertionPoint = new gPoint(o.x + targetOrigin.x - p.x, o.y + targetOrigin.y - p.y, o.z);
-                ins.Update();
+                Matrix move = new Matrix();
+                move.TranslateMatrix(targetOrigin.x - origin.x, targetOrigin.y - origin.y, 0);
+                foreach (vdFigure f in ins.Block.Entities)
+                    f.Transformby(move);
             }
         }
 
