@@ -27,7 +27,18 @@ namespace VectorDraw.Professional.vdFigures
         {
             double w = Height;
             m.TransformFrame(ref Position, ref w, ref Height, ref Rotation);
+            Unmirror(Text, ref Position, Height, ref Rotation);
             Height = Math.Abs(Height);
+        }
+
+        /// <summary>In a mirrored frame (negative height) the text is read from the other end of its box, so it stays readable.</summary>
+        private void Unmirror(string text, ref gPoint p, double h, ref double r)
+        {
+            if (h >= 0)
+                return;
+            double l = -0.6 * h * WidthFactor * Math.Max(1, (text ?? "").Length);
+            p = new gPoint(p.x + Math.Cos(r) * l, p.y + Math.Sin(r) * l, p.z);
+            r = Globals.NormalizeAngle(r + Math.PI);
         }
 
         internal override void Emit(Matrix m, Color c, Sink s)
@@ -40,6 +51,7 @@ namespace VectorDraw.Professional.vdFigures
             gPoint p = Position;
             double w = Height, h = Height, r = Rotation;
             m.TransformFrame(ref p, ref w, ref h, ref r);
+            Unmirror(text, ref p, h, ref r);
             s.Node(p, OsnapMode.INS);
             s.Text(text, p, Math.Abs(h), r, c, WidthFactor);
         }
