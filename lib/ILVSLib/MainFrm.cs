@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using bririzoLib;
 using ILVSLib.Notifications;
 using miraRix;
+using VectorDraw.Actions;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 
 namespace ILVSLib
 {
@@ -41,6 +48,12 @@ namespace ILVSLib
             menu.Items.Add(drawings);
             var sheet = new ToolStripMenuItem("S&heet");
             sheet.DropDownItems.Add("&Grid lines", null, (s, e) => GridLines());
+            sheet.DropDownItems.Add("&Delete selected figures", null, (s, e) => EditFigures(p => new DrngDeleteFigureAction(p), (doc, sel) => { doc.CommandAction.CmdErase(sel); doc.ClearEraseItems(); return true; }));
+            sheet.DropDownItems.Add("Dupli&cate selected figures", null, (s, e) => EditFigures(p => new DrngDuplicateFigureAction(p), (doc, sel) => PickAndTransform(doc, () => Copies(doc, sel), Translation)));
+            sheet.DropDownItems.Add("Mi&rror selected figures", null, (s, e) => EditFigures(p => new DrngMirrorFiguresAction(p), (doc, sel) => PickAndTransform(doc, sel.Cast<vdFigure>, (a, b) => About(a, b, true))));
+            sheet.DropDownItems.Add("&Move selected figures", null, (s, e) => EditFigures(p => new DrngMoveFiguresAction(p), (doc, sel) => PickAndTransform(doc, sel.Cast<vdFigure>, Translation)));
+            sheet.DropDownItems.Add("R&otate selected figures", null, (s, e) => EditFigures(p => new DrngRotateFiguresAction(p), (doc, sel) => PickAndTransform(doc, sel.Cast<vdFigure>, (a, b) => About(a, b, false))));
+            sheet.DropDownItems.Add("&Undo", null, (s, e) => EditSheet((ops, page, doc) => UndoLast(page)));
             menu.Items.Add(sheet);
             MainMenuStrip = menu;
             Controls.Add(menu);
@@ -117,6 +130,9 @@ namespace ILVSLib
             var viewMsg = msg as ProjectViewNotificationMessage;
             if (viewMsg != null && viewMsg.Code == ProjectViewNotificationCode.DocumentOpen)
                 OpenSheet(viewMsg.Data.ToString());
+            // a refreshed sheet is the open tab's own document, stored as shown: it is redrawn and keeps its undo entries
+            else if (msg is SheetNotificationMessage refresh && refresh.Code == DrawingNotificationCode.SheetRefresh)
+                ((refresh.SheetSpec as SheetNotificationMessage)?.SheetSpec as SheetSpecNtfMsg)?.SheetDoc.Redraw(true);
             else if (msg is SheetNotificationMessage sheetMsg)
                 ReloadSheets(sheetMsg.SheetSpec as SheetSpecNtfMsg);
             else
@@ -142,6 +158,123 @@ namespace ILVSLib
                 Proj.ProjUI.DocsContainer.TabPages.Add(page);
             }
             Proj.ProjUI.DocsContainer.SelectedTab = page;
+        }
+
+        /// <summary>
+        /// Runs an edit of the open sheet through the sheets operations while its tab holds the sheet's lock: a sheet another
+        /// user holds (or no longer stored) is refused with its message; the edited sheet's tab is refreshed.
+        /// </summary>
+        private void EditSheet(Action<SheetsOperations, DocsContainerT.DocPage, vdDocument> edit)
+        {
+            // run once the menu has closed, so that the first pick's click reaches the sheet; errors go to the program's handler
+            var page = Proj.ProjUI.DocsContainer.SelectedTab as DocsContainerT.DocPage;
+            if (page != null)
+                BeginInvoke((Action)(() =>
+                {
+                    try { EditSheet(page, edit); }
+                    catch (Exception e) { Application.OnThreadException(e); }
+                }));
+        }
+
+        private void EditSheet(DocsContainerT.DocPage page, Action<SheetsOperations, DocsContainerT.DocPage, vdDocument> edit)
+        {
+            Guid id = new Guid(page.Name);
+            var ops = new SheetsOperations(Proj);
+            Proj.Services.LockSheet(Proj.ProjGID, page.DrawingGID, id, true);
+            try
+            {
+                ops.LoadSheets(new List<Guid> { id });
+                SheetOperationRes res = ops.GetEditableSheet(id);
+                if (res.SheetOpRes != SheetOpRes.sorOK)
+                    ilLIB.MessageException(res.GetSheetOpResMsg());
+                edit(ops, page, res.Document);
+                ops.RefreshSheets();
+            }
+            finally
+            {
+                ops.UnlockSheets();
+                Proj.Services.UnLockSheet(Proj.ProjGID, page.DrawingGID, id);
+            }
+        }
+
+        /// <summary>
+        /// Edits the selected figures of the open sheet (its main drawing aside): the undo entry keeps their layers as they
+        /// were, then the sheet is stored and the entry goes on the tab's undo list.
+        /// </summary>
+        private void EditFigures(Func<DrngActionParams, DrngAction> newAction, Func<vdDocument, vdSelection, bool> edit)
+        {
+            EditSheet((ops, page, doc) =>
+            {
+                var sel = new vdSelection();
+                sel.SetUnRegisterDocument(doc);
+                foreach (vdFigure f in doc.GetGripsCollection(false))
+                    if (f != doc.MainDrawing())
+                        sel.AddItem(f);
+                List<vdLayer> layers = sel.Cast<vdFigure>().Select(f => f.Layer).Distinct().ToList();
+                if (layers.Count == 0)
+                    return;
+                DrngAction action = newAction(new DrngActionParams { Proj = Proj, DocId = new Guid(page.Name), Layers = layers });
+                action.StoreActionInfo(layers.Select(l => l.Name).ToList(), true);
+                if (!edit(doc, sel))
+                    return;
+                DataTable sheets = Proj.Services.ProjectsHostServices.LoadSheetsOfDrawing(page.DrawingGID);
+                ops.PrepareSheets(sheets, new List<Guid> { new Guid(page.Name) });
+                Proj.ProjectDrawingsManagement.SaveDoc(sheets);
+                page.UndoList.Add(action);
+            });
+        }
+
+        /// <summary>Takes back the last edit on the tab's undo list.</summary>
+        private static void UndoLast(DocsContainerT.DocPage page)
+        {
+            if (page.UndoList.Count == 0)
+                return;
+            var action = (IAction)page.UndoList[page.UndoList.Count - 1];
+            action.Undo(null);
+            page.UndoList.Remove(action);
+        }
+
+        /// <summary>Picks two points in the sheet and transforms the figures by the matrix they give; false when cancelled.</summary>
+        private static bool PickAndTransform(vdDocument doc, Func<IEnumerable<vdFigure>> figures, Func<gPoint, gPoint, Matrix> matrix)
+        {
+            gPoint p1, p2;
+            if (doc.ActionUtility.getUserPoint(out p1) != StatusCode.Success || doc.ActionUtility.getUserRefPoint(p1, out p2) != StatusCode.Success)
+                return false;
+            Matrix m = matrix(p1, p2);
+            foreach (vdFigure f in figures().ToList())
+                f.Transformby(m);
+            return true;
+        }
+
+        /// <summary>Copies of the figures, added to the sheet.</summary>
+        private static IEnumerable<vdFigure> Copies(vdDocument doc, vdSelection sel)
+        {
+            int n = doc.ActiveLayOut.Entities.Count;
+            doc.MergeSelection(sel);
+            return Enumerable.Range(n, doc.ActiveLayOut.Entities.Count - n).Select(i => doc.ActiveLayOut.Entities[i]);
+        }
+
+        private static Matrix Translation(gPoint from, gPoint to)
+        {
+            var m = new Matrix();
+            m.TranslateMatrix(to.x - from.x, to.y - from.y, to.z - from.z);
+            return m;
+        }
+
+        /// <summary>A rotation about p1 by the angle of the line p1-p2, or the mirror about that line.</summary>
+        private static Matrix About(gPoint p1, gPoint p2, bool mirror)
+        {
+            double angle = Math.Atan2(p2.y - p1.y, p2.x - p1.x);
+            var m = new Matrix();
+            m.TranslateMatrix(-p1.x, -p1.y, -p1.z);
+            if (mirror)
+            {
+                m.RotateMatrix(-angle);
+                m.ScaleMatrix(1, -1, 1);
+            }
+            m.RotateMatrix(angle);
+            m.TranslateMatrix(p1.x, p1.y, p1.z);
+            return m;
         }
     }
 }

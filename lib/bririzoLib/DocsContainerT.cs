@@ -29,10 +29,15 @@ namespace bririzoLib
 
             public List<object> UndoList { get; } = new List<object>();
 
+            /// <summary>The sheet shown; another document drops the undo entries, made on the one before.</summary>
             public vdDocument Document
             {
                 get { return ((vdFramedControl)Controls[0]).BaseControl.ActiveDocument; }
-                set { ((vdFramedControl)Controls[0]).BaseControl.ActiveDocument = value; }
+                set
+                {
+                    ((vdFramedControl)Controls[0]).BaseControl.ActiveDocument = value;
+                    UndoList.Clear();
+                }
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using HostServices;
 using ILVSLib;
 using bririzoMediatorLib;
@@ -62,11 +63,15 @@ namespace bririzoLib
         }
 
         /// <summary>
-        /// The document of a sheet open in a tab, or null.
+        /// The document of a sheet open in a tab, or null; null too while another user holds the sheet (the tab only shows it).
         /// </summary>
         public vdDocument GetOpenDoc(string sheetId)
         {
-            return (ProjUI.DocsContainer?.FormIsOpen(sheetId) as DocsContainerT.DocPage)?.Document;
+            var page = ProjUI.DocsContainer?.FormIsOpen(sheetId) as DocsContainerT.DocPage;
+            if (page == null || Services.GetObjectUsage(DataItem.tiDrawingSheet, Services.DocCode(ProjGID, page.DrawingGID, new Guid(sheetId)))
+                    .Rows.Cast<DataRow>().Any(r => (string)r["User"] != Services.UserName))
+                return null;
+            return page.Document;
         }
 
         public IDrawingProperties GetDrawingProperties(string drawingGid, bool b)
