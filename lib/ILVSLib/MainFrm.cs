@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using bririzoLib;
 using ILVSLib.Notifications;
 using miraRix;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 
 namespace ILVSLib
 {
@@ -42,6 +47,12 @@ namespace ILVSLib
             var sheet = new ToolStripMenuItem("S&heet");
             sheet.DropDownItems.Add("&Grid lines", null, (s, e) => GridLines());
             sheet.DropDownItems.Add("&Compare with file", null, (s, e) => CompareWithFile());
+            sheet.DropDownItems.Add("&Delete selected figures", null, (s, e) => EditFigures(p => new DrngDeleteFigureAction(p), (doc, sel) => { doc.CommandAction.CmdErase(sel); doc.ClearEraseItems(); return true; }));
+            sheet.DropDownItems.Add("Dupli&cate selected figures", null, (s, e) => EditFigures(p => new DrngDuplicateFigureAction(p), (doc, sel) => doc.CommandAction.CmdCopy(sel)));
+            sheet.DropDownItems.Add("Mi&rror selected figures", null, (s, e) => EditFigures(p => new DrngMirrorFiguresAction(p), (doc, sel) => doc.CommandAction.CmdMirror(sel)));
+            sheet.DropDownItems.Add("&Move selected figures", null, (s, e) => EditFigures(p => new DrngMoveFiguresAction(p), (doc, sel) => doc.CommandAction.CmdMove(sel)));
+            sheet.DropDownItems.Add("R&otate selected figures", null, (s, e) => EditFigures(p => new DrngRotateFiguresAction(p), (doc, sel) => doc.CommandAction.CmdRotate(sel)));
+            sheet.DropDownItems.Add("&Undo", null, (s, e) => EditSheet((ops, page, doc) => UndoLast(page)));
             menu.Items.Add(sheet);
             MainMenuStrip = menu;
             Controls.Add(menu);
@@ -136,6 +147,9 @@ namespace ILVSLib
             var viewMsg = msg as ProjectViewNotificationMessage;
             if (viewMsg != null && viewMsg.Code == ProjectViewNotificationCode.DocumentOpen)
                 OpenSheet(viewMsg.Data.ToString());
+            // a refreshed sheet is the open tab's own document, stored as shown: it is redrawn and keeps its undo entries
+            else if (msg is SheetNotificationMessage refresh && refresh.Code == DrawingNotificationCode.SheetRefresh)
+                ((refresh.SheetSpec as SheetNotificationMessage)?.SheetSpec as SheetSpecNtfMsg)?.SheetDoc.Redraw(true);
             else if (msg is SheetNotificationMessage sheetMsg)
                 ReloadSheets(sheetMsg.SheetSpec as SheetSpecNtfMsg);
             else
@@ -161,6 +175,80 @@ namespace ILVSLib
                 Proj.ProjUI.DocsContainer.TabPages.Add(page);
             }
             Proj.ProjUI.DocsContainer.SelectedTab = page;
+        }
+
+        /// <summary>
+        /// Runs an edit of the open sheet through the sheets operations while its tab holds the sheet's lock: a sheet another
+        /// user holds (or no longer stored) is refused with its message; the edited sheet's tab is refreshed.
+        /// </summary>
+        private void EditSheet(Action<SheetsOperations, DocsContainerT.DocPage, vdDocument> edit)
+        {
+            // run once the menu has closed, so that the first pick's click reaches the sheet; errors go to the program's handler
+            var page = Proj.ProjUI.DocsContainer.SelectedTab as DocsContainerT.DocPage;
+            if (page != null)
+                BeginInvoke((Action)(() =>
+                {
+                    try { EditSheet(page, edit); }
+                    catch (Exception e) { Application.OnThreadException(e); }
+                }));
+        }
+
+        private void EditSheet(DocsContainerT.DocPage page, Action<SheetsOperations, DocsContainerT.DocPage, vdDocument> edit)
+        {
+            Guid id = new Guid(page.Name);
+            var ops = new SheetsOperations(Proj);
+            Proj.Services.LockSheet(Proj.ProjGID, page.DrawingGID, id, true);
+            try
+            {
+                ops.LoadSheets(new List<Guid> { id });
+                SheetOperationRes res = ops.GetEditableSheet(id);
+                if (res.SheetOpRes != SheetOpRes.sorOK)
+                    ilLIB.MessageException(res.GetSheetOpResMsg());
+                edit(ops, page, res.Document);
+                ops.RefreshSheets();
+            }
+            finally
+            {
+                ops.UnlockSheets();
+                Proj.Services.UnLockSheet(Proj.ProjGID, page.DrawingGID, id);
+            }
+        }
+
+        /// <summary>
+        /// Edits the selected figures of the open sheet (its main drawing aside): the undo entry keeps their layers as they
+        /// were, then the sheet is stored and the entry goes on the tab's undo list.
+        /// </summary>
+        private void EditFigures(Func<DrngActionParams, DrngAction> newAction, Func<vdDocument, vdSelection, bool> edit)
+        {
+            EditSheet((ops, page, doc) =>
+            {
+                var sel = new vdSelection();
+                sel.SetUnRegisterDocument(doc);
+                foreach (vdFigure f in doc.GetGripsCollection(false))
+                    if (f != doc.MainDrawing())
+                        sel.AddItem(f);
+                List<vdLayer> layers = sel.Cast<vdFigure>().Select(f => f.Layer).Distinct().ToList();
+                if (layers.Count == 0)
+                    return;
+                DrngAction action = newAction(new DrngActionParams { Proj = Proj, DocId = new Guid(page.Name), Layers = layers });
+                action.StoreActionInfo(layers.Select(l => l.Name).ToList(), true);
+                if (!edit(doc, sel))
+                    return;
+                DataTable sheets = Proj.Services.ProjectsHostServices.LoadSheetsOfDrawing(page.DrawingGID);
+                ops.PrepareSheets(sheets, new List<Guid> { new Guid(page.Name) });
+                Proj.ProjectDrawingsManagement.SaveDoc(sheets);
+                page.UndoList.Add(action);
+            });
+        }
+
+        /// <summary>Takes back the last edit on the tab's undo list.</summary>
+        private static void UndoLast(DocsContainerT.DocPage page)
+        {
+            if (page.UndoList.Count == 0)
+                return;
+            var action = (IAction)page.UndoList[page.UndoList.Count - 1];
+            action.Undo(null);
+            page.UndoList.Remove(action);
         }
     }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the VectorDraw CAD component: a plain document model, members the drawings module calls.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
@@ -49,6 +51,74 @@ namespace VectorDraw.Professional.vdObjects
             m_Doc.ActiveLayOut.Entities.AddItem(r);
             m_Doc.Redraw(true);
             return true;
+        }
+
+        /// <summary>Moves the selection from a base point to a second point (both picked); false when a pick was cancelled.</summary>
+        public bool CmdMove(vdSelection sel)
+        {
+            return PickAndTransform(() => sel.Cast<vdFigure>(), Translation);
+        }
+
+        /// <summary>
+        /// Adds copies of the selection to the active layout, moved from a base point to a second point (both picked);
+        /// false, with no copy, when a pick was cancelled.
+        /// </summary>
+        public bool CmdCopy(vdSelection sel)
+        {
+            return PickAndTransform(() =>
+            {
+                int n = m_Doc.ActiveLayOut.Entities.Count;
+                m_Doc.MergeSelection(sel);
+                return m_Doc.ActiveLayOut.Entities.Items.Skip(n);
+            }, Translation);
+        }
+
+        /// <summary>Rotates the selection about a picked centre by the angle of the line to a second picked point; false when cancelled.</summary>
+        public bool CmdRotate(vdSelection sel)
+        {
+            return PickAndTransform(() => sel.Cast<vdFigure>(), (a, b) => About(a, b, false));
+        }
+
+        /// <summary>Mirrors the selection about the line through two picked points; false when a pick was cancelled.</summary>
+        public bool CmdMirror(vdSelection sel)
+        {
+            return PickAndTransform(() => sel.Cast<vdFigure>(), (a, b) => About(a, b, true));
+        }
+
+        private bool PickAndTransform(Func<IEnumerable<vdFigure>> figures, Func<gPoint, gPoint, Matrix> matrix)
+        {
+            gPoint p1, p2;
+            if (m_Doc.ActionUtility.getUserPoint(out p1) != VectorDraw.Actions.StatusCode.Success
+                || m_Doc.ActionUtility.getUserRefPoint(p1, out p2) != VectorDraw.Actions.StatusCode.Success)
+                return false;
+            Matrix m = matrix(p1, p2);
+            foreach (vdFigure f in figures().ToList())
+                f.Transformby(m);
+            m_Doc.Redraw(true);
+            return true;
+        }
+
+        private static Matrix Translation(gPoint from, gPoint to)
+        {
+            Matrix m = new Matrix();
+            m.TranslateMatrix(to.x - from.x, to.y - from.y, to.z - from.z);
+            return m;
+        }
+
+        /// <summary>A rotation about p1 by the angle of the line p1-p2, or the mirror about that line.</summary>
+        private static Matrix About(gPoint p1, gPoint p2, bool mirror)
+        {
+            double angle = Math.Atan2(p2.y - p1.y, p2.x - p1.x);
+            Matrix m = new Matrix();
+            m.TranslateMatrix(-p1.x, -p1.y, -p1.z);
+            if (mirror)
+            {
+                m.RotateMatrix(-angle);
+                m.ScaleMatrix(1, -1, 1);
+            }
+            m.RotateMatrix(angle);
+            m.TranslateMatrix(p1.x, p1.y, p1.z);
+            return m;
         }
 
         /// <summary>Erases the figures of the selection.</summary>
