@@ -112,16 +112,15 @@ namespace ILVSLib
 
         private void GridLines()
         {
-            var page = Proj.ProjUI.DocsContainer.SelectedTab as DocsContainerT.DocPage;
-            if (page == null)
+            if (!(Proj.ProjUI.DocsContainer.SelectedTab is DocsContainerT.DocPage))
                 return;
             using (var frm = new GridDimensionsFrm(Proj.OperationId))
                 if (frm.ShowDialog(this) == DialogResult.OK)
-                {
-                    new GridSpec { m_XStep = frm.XDirLength, m_YStep = frm.YDirLength, m_Doc = page.Document, m_Region = page.Document.MainDrawing().BoundingBox }.BuildTheGrid(Proj);
-                    page.Document.Redraw(true);
-                    Proj.ProjectDrawingsManagement.DocToDB(new Guid(page.Name), page.Document);
-                }
+                    EditSheet((ops, page, doc) =>
+                    {
+                        new GridSpec { m_XStep = frm.XDirLength, m_YStep = frm.YDirLength, m_Doc = doc, m_Region = doc.MainDrawing().BoundingBox }.BuildTheGrid(Proj);
+                        Proj.ProjectDrawingsManagement.DocToDB(new Guid(page.Name), doc);
+                    });
         }
 
         /// <summary>Compares the open sheet with a file (a PDF's page) and shows the result on it; the result is not stored.</summary>
@@ -152,8 +151,6 @@ namespace ILVSLib
                 ((refresh.SheetSpec as SheetNotificationMessage)?.SheetSpec as SheetSpecNtfMsg)?.SheetDoc.Redraw(true);
             else if (msg is SheetNotificationMessage sheetMsg)
                 ReloadSheets(sheetMsg.SheetSpec as SheetSpecNtfMsg);
-            else
-                m_Status.Text = msg.GetType().Name + ": " + msg.ToString();
         }
 
         /// <summary>Shows the open sheets a message names (all of them when it names none) as stored.</summary>

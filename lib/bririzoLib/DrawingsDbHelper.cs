@@ -34,13 +34,24 @@ namespace bririzoLib
         /// <summary>Stores the document in the row (which must already be in its table) and marks it as kept in the database.</summary>
         public void DocToDataRow(vdDocument doc, DataRow row, string s = "")
         {
+            row["DRNGDoc"] = Bytes(doc);
+            if (row.Table.Columns.Contains("DrngInDB"))
+                row["DrngInDB"] = "1";
+        }
+
+        /// <summary>Whether the row stores the document as it now is.</summary>
+        public bool IsDocOfRow(vdDocument doc, DataRow row)
+        {
+            return row["DRNGDoc"] is byte[] data && data.SequenceEqual(Bytes(doc));
+        }
+
+        private static byte[] Bytes(vdDocument doc)
+        {
             using (var ms = new MemoryStream())
             {
                 doc.SaveToStream(ms);
-                row["DRNGDoc"] = ms.ToArray();
+                return ms.ToArray();
             }
-            if (row.Table.Columns.Contains("DrngInDB"))
-                row["DrngInDB"] = "1";
         }
 
         /// <summary>Moves every figure of the layer, in all layouts of its document, by the offset.</summary>

@@ -5,6 +5,7 @@ using HostServices;
 using ILVSLib;
 using bririzoMediatorLib;
 using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 
 namespace bririzoLib
 {
@@ -64,6 +65,8 @@ namespace bririzoLib
 
         /// <summary>
         /// The document of a sheet open in a tab, or null; null too while another user holds the sheet (the tab only shows it).
+        /// A tab that no longer shows the sheet as stored (another user's edit, a comparison shown on it) is first given the
+        /// stored sheet, with the same figures selected.
         /// </summary>
         public vdDocument GetOpenDoc(string sheetId)
         {
@@ -71,6 +74,15 @@ namespace bririzoLib
             if (page == null || Services.GetObjectUsage(DataItem.tiDrawingSheet, Services.DocCode(ProjGID, page.DrawingGID, new Guid(sheetId)))
                     .Rows.Cast<DataRow>().Any(r => (string)r["User"] != Services.UserName))
                 return null;
+            DataTable stored = ProjectDrawingsManagement.LoadDoc(new Guid(sheetId));
+            if (stored.Rows.Count > 0 && !ProjectDrawingsManagement.m_Drawings.IsDocOfRow(page.Document, stored.Rows[0]))
+            {
+                vdDocument doc = ProjectDrawingsManagement.SheetFromDB(null, sheetId, false, false);
+                foreach (vdFigure f in page.Document.GetGripsCollection(false))
+                    if (doc.FindFromHandle(new vdHandle(f.HandleId), typeof(vdFigure)) is vdFigure same)
+                        doc.GetGripsCollection(false).AddItem(same);
+                page.Document = doc;
+            }
             return page.Document;
         }
 

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using bririzoLib;
+using bririzoMediatorLib;
+using ILVSLib;
 using miraRix;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
@@ -19,6 +21,16 @@ namespace Drawings.Tests
             return sheetDoc.Model.Entities.OfType<vdLine>().Single(l => l.Layer.Name == "Notes");
         }
 
+        /// <summary>A drawing whose sheet holds a line on layer Notes from (0,0) to (4,0); returns the drawing's id.</summary>
+        static Guid SheetWithNote(ProjectDomain proj, out Guid sheet)
+        {
+            Guid drawing = new Guid(TestStore.DrawingWithSheet(proj, TestStore.Vdml(), out sheet));
+            vdDocument doc = proj.ProjectDrawingsManagement.SheetFromDB(null, sheet.ToString(), false, false);
+            doc.Model.Entities.AddItem(new vdLine(doc, new gPoint(0, 0, 0), new gPoint(4, 0, 0)) { Layer = doc.Layers.Add("Notes") });
+            proj.ProjectDrawingsManagement.DocToDB(sheet, doc);
+            return drawing;
+        }
+
         /// <summary>The project with the sheet open in a tab, as the main window opens it.</summary>
         static DocsContainerT.DocPage OpenTab(ProjectDomain proj, Guid drawing, Guid sheet)
         {
@@ -33,10 +45,7 @@ namespace Drawings.Tests
         {
             var store = new TestStore();
             var proj = store.Open("alice");
-            Guid drawing = new Guid(TestStore.DrawingWithSheet(proj, TestStore.Vdml(), out Guid sheet));
-            vdDocument doc = proj.ProjectDrawingsManagement.SheetFromDB(null, sheet.ToString(), false, false);
-            doc.Model.Entities.AddItem(new vdLine(doc, new gPoint(0, 0, 0), new gPoint(4, 0, 0)) { Layer = doc.Layers.Add("Notes") });
-            proj.ProjectDrawingsManagement.DocToDB(sheet, doc);
+            Guid drawing = SheetWithNote(proj, out Guid sheet);
             DocsContainerT.DocPage page = OpenTab(proj, drawing, sheet);
             var bob = store.Open("bob");
             OpenTab(bob, drawing, sheet);
@@ -45,7 +54,7 @@ namespace Drawings.Tests
             var ops = new SheetsOperations(proj);
             proj.Services.LockSheet(proj.ProjGID, drawing, sheet, true);
             ops.LoadSheets(sheets);
-            doc = ops.GetEditableSheet(sheet).Document;
+            vdDocument doc = ops.GetEditableSheet(sheet).Document;
             Assert.Same(page.Document, doc);
             var bobs = new SheetsOperations(bob);
             bobs.LoadSheets(sheets);
@@ -70,6 +79,49 @@ namespace Drawings.Tests
             action.Undo(null);
             Assert.Equal(0, NoteLine(proj.ProjectDrawingsManagement.SheetFromDB(null, sheet.ToString(), false, false)).StartPoint.x);
             Assert.Equal(0, NoteLine(page.Document).StartPoint.x);
+        }
+
+        [Fact]
+        public void AnEditFromATabNoLongerShowingTheStoredSheetStartsFromTheStoredSheet()
+        {
+            var store = new TestStore();
+            var alice = store.Open("alice");
+            Guid drawing = SheetWithNote(alice, out Guid sheet);
+            var bob = store.Open("bob");
+            DocsContainerT.DocPage bobs = OpenTab(bob, drawing, sheet);
+            DocsContainerT.DocPage alices = OpenTab(alice, drawing, sheet);
+            var sheets = new List<Guid> { sheet };
+
+            // alice's tab shows the sheet as stored: her move is made on it and stored
+            vdDocument shown = alices.Document;
+            var ops = new SheetsOperations(alice);
+            ops.LoadSheets(sheets);
+            Assert.Same(shown, ops.GetEditableSheet(sheet).Document);
+            var m = new Matrix();
+            m.TranslateMatrix(5, 0, 0);
+            NoteLine(shown).Transformby(m);
+            alice.ProjectDrawingsManagement.DocToDB(sheet, shown);
+
+            // bob's tab, opened before, is given the stored sheet with his selection, and drops its undo entries
+            bobs.Document.GetGripsCollection(false).AddItem(NoteLine(bobs.Document));
+            bobs.UndoList.Add(new object());
+            ops = new SheetsOperations(bob);
+            ops.LoadSheets(sheets);
+            vdDocument doc = ops.GetEditableSheet(sheet).Document;
+            Assert.Same(bobs.Document, doc);
+            Assert.Equal(5, NoteLine(doc).StartPoint.x);
+            Assert.Same(NoteLine(doc), doc.GetGripsCollection(false).Cast<vdFigure>().Single());
+            Assert.Empty(bobs.UndoList);
+
+            // a comparison shown on alice's tab is not what an edit starts from
+            var props = (IDrawingProperties)alice.MdtrExec(ProjMdtrActions.GetDrawingProperties, drawing.ToString());
+            Assert.True((bool)alice.MdtrExec(ProjMdtrActions.SetOverlay, new SetOverlayPrms { sheetDoc = shown, docGID = drawing,
+                parameters = new DrawingsComparisonParams(props, shown) { DrawingPath = TestStore.Vdml("<Line P1=\"0,6,0\" P2=\"10,6,0\"/>"), VectorComparisonSensitivity = 6 } }));
+            ops = new SheetsOperations(alice);
+            ops.LoadSheets(sheets);
+            doc = ops.GetEditableSheet(sheet).Document;
+            Assert.NotSame(shown, doc);
+            Assert.Same(alices.Document, doc);
         }
 
         [Fact]

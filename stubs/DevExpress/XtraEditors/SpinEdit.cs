@@ -29,7 +29,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The edited number.</summary>
         public decimal Value
         {
-            get { return Spin.Value; }
+            get { return (decimal)ReadValue(); }
             set { EditValue = value; }
         }
 
@@ -62,9 +62,11 @@ namespace DevExpress.XtraEditors
             Spin.ReadOnly = p.ReadOnly;
         }
 
+        // the typed number, kept within the limits as the arrows keep it (Mono takes typed text in only on validation)
         internal override object ReadValue()
         {
-            return Spin.Value;
+            decimal d;
+            return decimal.TryParse(Spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d) ? Math.Min(Spin.Maximum, Math.Max(Spin.Minimum, d)) : Spin.Value;
         }
 
         internal override void WriteValue(object value)
