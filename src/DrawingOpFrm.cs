@@ -472,12 +472,14 @@ namespace miraRix
           return;
         }
 
+        // The units are stored before the measurement, so the units setter's reset of the spec
+        // cannot empty it.
+        vdDocumentExt.DrawingPropsOfSheet(m_Doc, m_Proj).UnitsType = (int)m_UnitType;
+
         // Based upon StartPt and EndPt values set ScaleSpec string
         SetScaleSpec(aPt, aRefPt);
-        // The dimensions are drawn again from the new spec, after the units are stored.
+        // The dimensions are drawn again from the new spec.
         vdDocumentExt.DrawingPropsOfSheet(m_Doc, m_Proj).ShowScale = true;
-
-        vdDocumentExt.DrawingPropsOfSheet(m_Doc, m_Proj).UnitsType = (int)m_UnitType;
 
         vdDocumentExt.DrawScaleDimensions(m_Doc, m_Proj);
       }
