@@ -432,8 +432,9 @@ namespace miraRix
 			sender.Update();
 			PrepGrid();
 			int unitsSystem = GetUnitsSystem();
-			ScaleSet = false;
-			SheetsAdded = new List<string>();
+			// The scale flag and the sheets added are kept over the attempts of one dialog.
+			if (SheetsAdded == null)
+				SheetsAdded = new List<string>();
 
 			List<DrawingToOpen> drngsAddedToDomain = new List<DrawingToOpen>();
 			try
@@ -706,8 +707,8 @@ namespace miraRix
 				else
 						bkColor = ilLIB.MainFrmIntfc.DefAppearance.BackColor;
 
-					Brush b = new LinearGradientBrush(e.Bounds, bkColor, bkColor, LinearGradientMode.Horizontal);
-					e.Graphics.FillRectangle(b, e.Bounds);
+					using (Brush b = new LinearGradientBrush(e.Bounds, bkColor, bkColor, LinearGradientMode.Horizontal))
+						e.Graphics.FillRectangle(b, e.Bounds);
 					e.Handled = true;
 				}
 			}
@@ -794,6 +795,8 @@ namespace miraRix
 				{
 					components.Dispose();
 				}
+				if (m_PreviewDrawingFrm != null)
+					m_PreviewDrawingFrm.Dispose();
 			}
 			base.Dispose( disposing );
 		}

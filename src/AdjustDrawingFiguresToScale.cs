@@ -107,7 +107,7 @@ namespace miraRix
 
         /// <summary>
         /// Adjusts each sheet in the table and sends a SheetUpdated notice for each one. The
-        /// message shows the total before the current index, e.g. "(5/2)" for the second of five
+        /// message shows the current index before the total, e.g. "(2/5)" for the second of five
         /// sheets.
         /// </summary>
         private int cbAdjustMeasurements(ilWaitFrm Sender, ref object cbData) 
@@ -125,7 +125,7 @@ namespace miraRix
             {
                 i++;
                 Sender.Msg = string.Format("{0} : ({1}/{2}) {3}", ilStandardLIB.RsrcMngr.GetStrRsrc("Recalculate"),
-                                           cnt, i, dr["DRNGTitle"].ToString());
+                                           i, cnt, dr["DRNGTitle"].ToString());
                 Guid sheetGID = new Guid(dr["DRNGGID"].ToString());
                 if (!lstSheets.Exists(p => p == sheetGID))
                     lstSheets.Add(sheetGID);
@@ -184,8 +184,8 @@ namespace miraRix
             Ratio_X = m_NewProps.ScaleX(DrawingDoc) / docsDrng.Xscale;
             Ratio_Y = m_NewProps.ScaleY(DrawingDoc) / docsDrng.Yscale;
             Matrix = new VectorDraw.Geometry.Matrix();
-            // Z scale is 0, so the transform flattens every figure onto the XY plane.
-            Matrix.ScaleMatrix(Ratio_X, Ratio_Y, 0);
+            // Z is left as it is; only X and Y take the new scale.
+            Matrix.ScaleMatrix(Ratio_X, Ratio_Y, 1);
             foreach (vdFigure ent in drngEntsColl)
                 ent.Transformby(Matrix);
 

@@ -383,10 +383,16 @@ namespace miraRix
 
                 //compare the pixels
                 retVal = CompareImages(bmpOrg, bmpRev, m_parameters.ImageComparisonSensitivity,out bmp);
+                bmpOrg.Dispose();
+                bmpRev.Dispose();
                 // After a cancel the combined document gets no image. cbData then stays null, but
                 // ShowProgress decides whether it is read.
                 if (StopProcess)
-                    return 0; 
+                {
+                    if (bmp != null)
+                        bmp.Dispose();
+                    return 0;
+                }
                 //create a vdImageDef
                 MemoryStream ms = new MemoryStream();
 

@@ -446,7 +446,11 @@ namespace miraRix
           aAgain = true;
 
           StatusCode aStatus = m_Doc.ActionUtility.getUserPoint(out aPt);
-          if (aStatus != StatusCode.Success) return; // User cancel
+          if (aStatus != StatusCode.Success)
+          {
+            vdInsertExt.Setup(aMainDrawing, m_SaveXScale, m_SaveYScale, 0);
+            return; // User cancel
+          }
 
           aStatus = m_Doc.ActionUtility.getUserRefPoint(aPt, out aRefPt);
           if (aStatus != StatusCode.Success && aPt != aRefPt)

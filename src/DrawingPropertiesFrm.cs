@@ -411,7 +411,7 @@ namespace miraRix
 			if(edit == null) return;
 			// Reopening the combo can raise this event without a new value, so an unchanged value
 			// is ignored.
-			if (edit.EditValue == edit.OldEditValue) return;  // not really a change
+			if (Equals(edit.EditValue, edit.OldEditValue)) return;  // not really a change
 
 			pgcDrawingProperties.CloseEditor();
 			// The unit list is rebuilt for the new type before the default unit is set, so the

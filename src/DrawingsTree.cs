@@ -169,8 +169,11 @@ namespace miraRix
                     if (nd.Type != drawingTreeNodeType)
                         continue;
                     tmpRows = tb.Select(string.Format("{0} = '{1}'", Names.DrawingsColumnNames.OBJ_GID, nd.Id));
-                    // A deleted node must match exactly one row; a node added and deleted before
-                    // Save has no row and raises an exception.
+                    // A node added and deleted before Save, or whose row an earlier failed Save
+                    // already marked deleted, has no current row and is skipped; otherwise the
+                    // deleted node must match exactly one row.
+                    if (tmpRows.Length == 0)
+                        continue;
                     if (tmpRows.Length != 1)
                         ilLIB.ThrowExceptionSNH("Drawing node not found");
                     tmpRows[0].Delete();

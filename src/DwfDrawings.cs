@@ -28,7 +28,7 @@ namespace miraRix
 
 		/// <summary>
 		/// Runs under the wait form, and data carries the path in and the DwfDrawing out. Loading
-		/// the same path twice throws from Dictionary.Add.
+		/// the same path again reads the file again and replaces its cache entry.
 		/// </summary>
 		private int cbLoadDwf(ilWaitFrm sender, ref object data)
 		{
@@ -39,7 +39,7 @@ namespace miraRix
 			DwfDrawing dwfDrawing = new DwfDrawing(dwfFile, doc);
 			if (dwfDrawing.Layouts.Count == 0)
 				ilLIB.MessageExceptionRsrc("NoLayoutsInDoc");
-			this.m_DwfFiles.Add(dwfFile, dwfDrawing);
+			this.m_DwfFiles[dwfFile] = dwfDrawing;
 			data = dwfDrawing;
 			return 1;
 		}

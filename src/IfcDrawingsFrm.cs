@@ -268,9 +268,10 @@ namespace miraRix
                 Guid modelId = AddModel(parentId);
 
                 // Measurements are copied from the top-level model to the new revision, whichever
-                // sibling was focused.
-                m_Proj.MdtrExec(ProjMdtrActions.CopyIfcModelMsrmnts,
-                    new IfcCopyMsrmntsPrms() { SourceModelId = parentId, DestinationModelId = modelId }, false);
+                // sibling was focused; no revision was added when the id is empty.
+                if (modelId != Guid.Empty)
+                    m_Proj.MdtrExec(ProjMdtrActions.CopyIfcModelMsrmnts,
+                        new IfcCopyMsrmntsPrms() { SourceModelId = parentId, DestinationModelId = modelId }, false);
             }         
         }
 

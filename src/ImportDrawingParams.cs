@@ -37,8 +37,8 @@ namespace miraRix
 			else
 			{
 				ObjectSerialization.ObjectDeserializer _Deserializer = new ObjectSerialization.ObjectDeserializer(Assembly.GetExecutingAssembly().GetName().Name);
-				// The result is null when the stored data is not an ImportDrawingParams.
-				_Params = _Deserializer.Deserialize(stream) as ImportDrawingParams;
+				// Stored data that is not an ImportDrawingParams gives the defaults.
+				_Params = _Deserializer.Deserialize(stream) as ImportDrawingParams ?? new ImportDrawingParams();
 			}
 			return _Params;
 		}

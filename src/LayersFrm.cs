@@ -276,8 +276,8 @@ namespace miraRix
             {
                 Color color = e.RowHandle == ((DevExpress.XtraGrid.Views.Base.ColumnView)(xgvDrawingLayers)).FocusedRowHandle ?
                    xgvDrawingLayers.Appearance.SelectedRow.BackColor : ilLIB.MainFrmIntfc.DefAppearance.BackColor;
-                Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.Bounds, color, color, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-                e.Graphics.FillRectangle(brush, e.Bounds);
+                using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.Bounds, color, color, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }

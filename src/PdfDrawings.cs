@@ -26,8 +26,7 @@ namespace miraRix
         private Dictionary<string, PdfDocument> m_PdfDocuments = new Dictionary<string, PdfDocument>();
 
         /// <summary>
-        /// forceLoad re-reads the page count and returns it, but an existing cache entry is not
-        /// replaced by the new count.
+        /// forceLoad re-reads the page count, which replaces the cached one.
         /// </summary>
         private int GetPdfPages(DrawingToOpen drngInfo, bool forceLoad)
         {
@@ -41,8 +40,7 @@ namespace miraRix
 
             pages = bririzoLib.PdfLoad.PreparePdfPages(drngInfo.File, drngInfo.ImportParams.Dpi);
 
-            if (!m_PdfFiles.ContainsKey(drngInfo.File))
-                m_PdfFiles.Add(drngInfo.File, pages);
+            m_PdfFiles[drngInfo.File] = pages;
 
             return pages;
         }

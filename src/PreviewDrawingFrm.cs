@@ -102,7 +102,8 @@ public class PreviewDrawingFrm : ILVSLib.ilForm
     e.Cancel = !m_Doc.DrngIsVector();
     m_Doc.ClearSelection();
     vdObjects.TransformedFigure trsFig = m_Doc.GetFigureOnMouse(true);
-    // When no figure is under the mouse, m_FigureOnMouse keeps its previous value.
+    // When no figure is under the mouse, m_FigureOnMouse is cleared, so the layer commands do nothing.
+    m_FigureOnMouse = null;
     if (trsFig == null)
       return;
     vdPrimaries.vdFigure fig = trsFig.Entity;

@@ -51,6 +51,7 @@ namespace Drawings.Tests
             Assert.Equal("GLBSCALE=1:50", DrawingProperties.Load(proj, drawing).ScaleSpec);
             vdDocument stored = proj.ProjectDrawingsManagement.DocFromDB(sheet);
             Assert.Equal(0.02, stored.MainDrawing().Xscale, 9);
+            Assert.Equal(1, stored.MainDrawing().Zscale, 9);
             Assert.Equal(0.2, stored.Model.Entities.GetBoundingBox(false, false).Width, 9);
             Assert.NotNull(stored.ExternalReferences.Single().Layers.FindName("Walls"));
             string later = proj.ProjectDrawingsManagement.AddSheet("later", drawing, DrawingOperationMode.Drawings);

@@ -30,6 +30,7 @@ namespace Drawings.Tests
             plans.Descr = "Plans";
             var sections = tree.AddNode(DrawingTreeNodeType.Folder, plans.Id);
             sections.Descr = "Sections";
+            tree.DeleteNode(tree.AddNode(DrawingTreeNodeType.Folder, plans.Id));
             tree.Save();
 
             var reread = new DrawingsTree(store.Open(), DrawingsTreeMode.All).BindingNodes;

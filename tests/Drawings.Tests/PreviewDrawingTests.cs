@@ -47,16 +47,34 @@ namespace Drawings.Tests
             return ((vdControls.vdFramedControl)typeof(PreviewDrawingFrm).GetField("vdfcPreview", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).BaseControl;
         }
 
+        /// <summary>The mouse at a point of the drawing shown zoomed to (0,0)-(100,100).</summary>
+        static MouseEventArgs At(Control control, double x, double y)
+        {
+            double s = Math.Min(control.ClientSize.Width, control.ClientSize.Height) / 100.0;
+            return new MouseEventArgs(MouseButtons.Left, 1, (int)(control.ClientSize.Width / 2.0 + (x - 50) * s), (int)(control.ClientSize.Height / 2.0 - (y - 50) * s), 0);
+        }
+
+        /// <summary>Opens the preview's right-click menu with the mouse at a point of the drawing.</summary>
+        static void RightClick(PreviewDrawingFrm form, double x, double y)
+        {
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control(form), new object[] { At(Control(form), x, y) });
+            typeof(PreviewDrawingFrm).GetMethod("ppRightClick_BeforePopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+        }
+
         [Fact]
         public void SavedPreviewKeepsTheDeletionAndTheHiddenLayer()
         {
             vdDocument source = Drawing();
             var form = Preview(source, out vdDocument shown);
-            vdFigure walls = shown.Model.Entities[0], crossing = shown.Model.Entities[1];
+            vdFigure crossing = shown.Model.Entities[1];
             shown.GetGripsCollection(false).AddItem(crossing);
             TestStore.Click(form, "bbiDeleteX__Selected_ItemClick");
-            typeof(PreviewDrawingFrm).GetField("m_FigureOnMouse", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, walls);
+            shown.ZoomWindow(new gPoint(0, 0), new gPoint(100, 100));
+            RightClick(form, 15, 15);
             TestStore.Click(form, "bbiFigLayerNonVis_ItemClick");
+            // A right-click on empty space leaves the layers alone.
+            RightClick(form, 50, 80);
+            TestStore.Click(form, "bbiFigLayerVisOnly_ItemClick");
             Assert.Equal(3, source.Model.Entities.Count);
             TestStore.Click(form, "bbiSave__AndClose_ItemClick");
 
@@ -73,9 +91,7 @@ namespace Drawings.Tests
             Assert.False(bririzoLib.Licensing.LicenseController.FeatureSupported(bririzoLib.Licensing.LicenseController.DrawingRegion));
             var control = Control(form);
             shown.ZoomWindow(new gPoint(0, 0), new gPoint(100, 100));
-            double s = Math.Min(control.ClientSize.Width, control.ClientSize.Height) / 100.0;
-            var corners = new[] { new gPoint(5, 5), new gPoint(40, 45) }.Select(p => new MouseEventArgs(MouseButtons.Left, 1,
-                (int)(control.ClientSize.Width / 2.0 + (p.x - 50) * s), (int)(control.ClientSize.Height / 2.0 - (p.y - 50) * s), 0)).ToList();
+            var corners = new[] { At(control, 5, 5), At(control, 40, 45) }.ToList();
             MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
             using (var picks = new Timer { Interval = 100 })
             {

@@ -23,6 +23,8 @@ namespace DevExpress.XtraVerticalGrid
         private object m_SelectedObject;
         private bool m_RebindPending;
         private bool m_InValueChanged;
+        // The value a row held before its last change: Mono's PropertyGrid reports the new value as the old one.
+        private object m_OldValue;
 
         /// <summary>Creates the grid.</summary>
         public PropertyGridControl()
@@ -141,7 +143,7 @@ namespace DevExpress.XtraVerticalGrid
             var editor = rep.CreateEditor();
             try
             {
-                editor.EditValue = e.OldValue;
+                editor.EditValue = m_OldValue;
                 editor.EditValue = e.ChangedItem.Value;
                 (rep as RepositoryItemCheckEdit)?.RaiseCheckedChanged(editor);
                 rep.RaiseEditValueChanged(editor);
@@ -249,6 +251,7 @@ namespace DevExpress.XtraVerticalGrid
 
             public override void SetValue(object component, object value)
             {
+                m_Owner.m_OldValue = m_Inner.GetValue(m_Owner.m_SelectedObject);
                 if (!Locked)
                     m_Inner.SetValue(m_Owner.m_SelectedObject, value);
             }
